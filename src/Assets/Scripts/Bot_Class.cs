@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Bot_Class : MonoBehaviour {
+
+
+
+    void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
+
+public class Vibrate_Manager_Cntr : MonoBehaviour {
+
+	public void Vibrate()
+	{
+		if (ObscuredPrefs.GetString ("Vibrate_YN").Equals ("Y") || ObscuredPrefs.GetString ("Vibrate_YN").Equals(string.Empty)) {
+			Handheld.Vibrate ();
+		}
+	}
+}

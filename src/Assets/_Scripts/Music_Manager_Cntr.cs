@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Music_Manager_Cntr : MonoBehaviour
+{
+    public AudioClip[] Music_Track;
+}
