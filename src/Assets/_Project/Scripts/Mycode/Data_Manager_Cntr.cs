@@ -107,11 +107,11 @@ public class Data_Manager_Cntr : MonoBehaviour {
 	public static int Team_Level_Limit = 10000;
 
 	public static int HiddenGodStage_0 = 10000;
-	public static int HiddenGodStage_1 = 20000;
-	public static int HiddenGodStage_2 = 30000;
-	public static int HiddenGodStage_3 = 40000;
-	public static int HiddenGodStage_4 = 50000;
-	public static int HiddenGodStage_5 = 60000;
+	public const int HiddenGodStage_1 = 20000;
+	public const int HiddenGodStage_2 = 30000;
+	public const int HiddenGodStage_3 = 40000;
+	public const int HiddenGodStage_4 = 50000;
+	public const int HiddenGodStage_5 = 60000;
 	public static int HiddenGodNo = 2;
 
 	public static int Second_Bless_Pump = 10;
