@@ -59,6 +59,8 @@ namespace UnityEngine
                 stored[p.Key] = (p.Value is int ? "i:" : p.Value is float ? "f:" : "s:") + System.Convert.ToString(p.Value, CultureInfo.InvariantCulture);
             File.WriteAllText(filePath, JsonSerializer.Serialize(stored, new JsonSerializerOptions { WriteIndented = true }));
         }
-        internal static IEnumerable<string> Keys { get { return values.Keys; } }
+        /// <summary>What the store holds (for the host's prefs command; Unity has no such call).</summary>
+        public static IEnumerable<KeyValuePair<string, object>> Entries() { return new SortedDictionary<string, object>(values, System.StringComparer.Ordinal); }
+        public static object Value(string key) { object v; return values.TryGetValue(key, out v) ? v : null; }
     }
 }

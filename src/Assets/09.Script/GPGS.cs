@@ -19,6 +19,25 @@ public partial class GPGS : MonoBehaviour
 		}
 	}
 
+	// 진행 데이터: Data_Manager_Cntr 의 항목 중 저장된 값을 Type:Key:Value|... 로 만든다
+	public string getDataString()
+	{
+		System.Text.StringBuilder Data = new System.Text.StringBuilder();
+		foreach (System.Reflection.FieldInfo Field in typeof(Data_Manager_Cntr).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+		{
+			if (Field.IsLiteral || !ObscuredPrefs.HasKey(Field.Name))
+				continue;
+			if (Field.FieldType == typeof(int))
+				Data.Append("Int:" + Field.Name + ":" + ObscuredPrefs.GetInt(Field.Name) + "|");
+			else if (Field.FieldType == typeof(float))
+				Data.Append("Float:" + Field.Name + ":" + ObscuredPrefs.GetFloat(Field.Name) + "|");
+			else if (Field.FieldType == typeof(string))
+				Data.Append("String:" + Field.Name + ":" + ObscuredPrefs.GetString(Field.Name) + "|");
+		}
+		Data.Append("String:Nickname_Pass:" + ObscuredPrefs.GetString("Nickname_Pass"));
+		return Data.ToString();
+	}
+
 	public void SaveGame(ISavedGameMetadata game, byte[] savedData, System.TimeSpan totalPlaytime) 
 	{
 		ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;

@@ -679,6 +679,16 @@ public partial class Levelup_Manager_Cntr : MonoBehaviour {
 
   }
 
+  // 선택한 클래스의 능력치 레벨 표시
+  public void Show_Stat_Level(string Type)
+  {
+    foreach (Transform Stat in GameObject.Find("Detail_" + Type).transform)
+    {
+      Stat.Find("Text_Level").GetComponent<Text>().text = ObscuredPrefs.GetInt(Type + "_" + Stat.name + "_Level") + " / " + Max_Level;
+    }
+
+  }
+
   private void Hidden_Detail(string Type)
   {
 

@@ -252,6 +252,13 @@ namespace UnityEngine.StandIn
             return null;
         }
 
+        /// <summary>The object at this path, active or not, without making placeholders (for the host).</summary>
+        public static GameObject Lookup(string path)
+        {
+            string[] parts = path.Trim('/').Split('/');
+            return Match(parts, true) ?? Match(parts, false);
+        }
+
         internal static Transform MakePlaceholderChild(Transform parent, string name)
         {
             bool asset = parent.go.isAsset;

@@ -1,5 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using CodeStage.AntiCheat.ObscuredTypes;
 
 public class Device_Manager : MonoBehaviour {
 
@@ -36,6 +38,12 @@ public class Device_Manager : MonoBehaviour {
 
 			break;
 		}
+	}
+
+	// 타이틀 화면 시작: 로딩 화면을 거쳐 포지션 화면으로 (첫 실행은 튜토리얼)
+	public void GameStart(){
+		ObscuredPrefs.SetString ("GotoPosition_YN", "Y");
+		SceneManager.LoadScene ("Loading_1");
 	}
 
 	public void OpenURL(){
