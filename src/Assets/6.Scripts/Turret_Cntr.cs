@@ -236,12 +236,12 @@ public class Turret_Cntr : MonoBehaviour
 
                         arr.Clear();
                         arr.Add("Ani_Blood_001");
-                        arr.Add(hit.point);
+                        arr.Add((Vector3)hit.point);
                         Ani_Manager.SendMessage("CallAni", arr);
 
                         arr.Clear();
                         arr.Add("001");
-                        arr.Add(hit.point);
+                        arr.Add((Vector3)hit.point);
                         arr.Add(new Vector3(0.5f / hit.transform.localScale.x, 0.5f / hit.transform.localScale.x, 0f));
                         arr.Add(transform.eulerAngles);
                         arr.Add(hit.transform.gameObject);
@@ -255,7 +255,7 @@ public class Turret_Cntr : MonoBehaviour
 
                         arr.Clear();
                         arr.Add("Ani_DefenceByShield");
-                        arr.Add(hit.point);
+                        arr.Add((Vector3)hit.point);
                         arr.Add(new Vector3(1.5f, 1.5f, 0f));
                         Ani_Manager.SendMessage("CallAni", arr);
                     }
@@ -264,7 +264,7 @@ public class Turret_Cntr : MonoBehaviour
                     {
                         arr.Clear();
                         arr.Add("Ani_ricochet");
-                        arr.Add(hit.point);
+                        arr.Add((Vector3)hit.point);
                         Ani_Manager.SendMessage("CallAni", arr);
                     }
 
