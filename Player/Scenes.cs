@@ -8,9 +8,20 @@ using UnityEngine.StandIn;
 /// </summary>
 public static class Scenes
 {
+    static readonly string[] Classes = { "Defender", "Gunner", "Sniper", "Turreter", "Bomber", "Sworder", "Shotgunner", "AirStriker", "Archer", "RedArcher", "BigSworder", "GunSworder", "Sickler", "Axer", "Wizard", "Icer", "Ninja", "Hunter", "Buffer" };
+
     public static void Register()
     {
+        // the prefabs whose script the code can't pick by itself (it asks for the base class)
+        foreach (string c in Classes)
+        {
+            Engine.RegisterPrefab("Prefab/Slimes/" + c, Type.GetType(c + "_Cntr, Assembly-CSharp"));
+            Engine.RegisterPrefab("Prefab/NPC/" + c + "_NPC", Type.GetType("NPC_" + c + ", Assembly-CSharp"));
+        }
         Engine.RegisterScene("Title_1", Title_1);
+        Engine.RegisterScene("Loading_1", Loading_1);
+        Engine.RegisterScene("Position_1", Position_1);
+        Engine.RegisterScene("Stage_1", Stage_1);
     }
 
     static void Title_1()
@@ -20,6 +31,71 @@ public static class Scenes
         Put("Manager/Device_Manager", typeof(Device_Manager));
         Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
         Put("Manager/GPGS", typeof(GPGS));
+    }
+
+    static void Loading_1()
+    {
+        Put("Manager/Lang_Manager", typeof(Lang_Manager));
+        Put("Manager/Stage_Load_Manager", typeof(Stage_Load_Manager));
+    }
+
+    static void Position_1()
+    {
+        Put("Manager/Lang_Manager", typeof(Lang_Manager));
+        Put("Manager/Device_Manager", typeof(Device_Manager));
+        Put("Manager/Sound_Manager", typeof(Sound_Manager_Cntr));
+        Put("Manager/Common_Manager", typeof(Common_Manager_Cntr));
+        Put("Manager/Defence_Position_Manager", typeof(Defence_Position_Manager_Cntr));
+        Put("Manager/Levelup_Manager", typeof(Levelup_Manager_Cntr));
+        Put("Manager/Enhance_Manager", typeof(Enhance_Manager_Cntr));
+        Put("Manager/God_Manager", typeof(God_Manager_Cntr));
+        Put("Manager/Shop_Manager", typeof(Shop_Manager_Cntr));
+        Put("Manager/Purchase_Manager", typeof(Purchase));
+        Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
+        Put("Manager/AdMob_Manager", typeof(AdMob_Manager_Cntr));
+        Put("Manager/Popup_Manager", typeof(Popup_Manager_Cntr));
+        Put("Manager/GPGS", typeof(GPGS));
+        Put("Chat_Princess", typeof(Chat_Cntr));
+    }
+
+    static void Stage_1()
+    {
+        // the party's slimes are made by Stage_Cntr.SetParty, not held by the scene
+        foreach (string c in Classes) Engine.Absent("Slime_" + c);
+        Put("Main_Camera", typeof(Camera), typeof(Camera_Cntr)).tag = "MainCamera";
+        Put("Manager/Lang_Manager", typeof(Lang_Manager));
+        Put("Manager/Device_Manager", typeof(Device_Manager));
+        Put("Manager/Sound_Manager", typeof(Sound_Manager_Cntr));
+        Put("Manager/Music_Manager", typeof(Music_Manager_Cntr));   // its track list: one blank placeholder track
+        Put("Manager/Clip_Manager", typeof(Clip_Manager_Cntr));
+        Put("Manager/Vibrate_Manager", typeof(Vibrate_Manager_Cntr));
+        Put("Manager/Common_Manager", typeof(Common_Manager_Cntr));
+        Put("Manager/Stage_Manager", typeof(Stage_Cntr));
+        Put("Manager/Wave_Manager", typeof(Wave_Manager_Cntr));
+        Put("Manager/Enemy_Manager", typeof(Enemy_Manager_Cntr));
+        Put("Manager/Enemy_Bullet_Manager", typeof(Enemy_Bullet_Manager_Cntr));
+        Put("Manager/Boss_Manager", typeof(Boss_Manager_Cntr));
+        Put("Manager/NPC_Manager", typeof(NPC_Manager_Cntr));
+        Put("Manager/Ani_Manager", typeof(Ani_Manager_Cntr));
+        Put("Manager/Blood_Manager", typeof(Blood_Cntr));
+        Put("Manager/Missile_Manager", typeof(Missile_Manager_Cntr));
+        Put("Manager/Bullet_Manager", typeof(Bullet_Manager_Cntr));
+        Put("Manager/BulletLine_Manager", typeof(BulletLineManager_Cntr));
+        Put("Manager/Damage_Value_Manager", typeof(Damge_Value_Manager_Cntr));
+        Put("Manager/AirStrike_Manager", typeof(AirStrike_Manager_Cntr));
+        Put("Manager/Medal_Manager", typeof(Medal_Manager_Cntr));
+        Put("Manager/Exp_Manager", typeof(Exp_Manager_Cntr));
+        Put("Manager/Item_Manager", typeof(Item_Manager_Cntr));
+        Put("Manager/Tuto_Manager", typeof(Tuto_Manager_Cntr));
+        Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
+        Put("Manager/AdMob_Manager", typeof(AdMob_Manager_Cntr));
+        Put("Manager/GPGS", typeof(GPGS));
+        Put("Party_Manager", typeof(Party_Cntr));
+        Put("Menu_Canvas/Chat_Princess", typeof(Chat_Cntr));
+        Put("Wall_Game/Wall_First_Line", typeof(Enemy_Wall_Cntr));
+        Put("Wall_Game/Wall_Second_Line", typeof(Enemy_Wall_Cntr));
+        Put("Wall_Game/Wall_Last_Line", typeof(Enemy_Wall_Cntr));
+        Put("Wall_Game/Wall_Goal", typeof(Wall_Goal_Cntr));
     }
 
     // an object of the scene at this path (placeholders above it), with its scripts

@@ -1,4 +1,6 @@
 using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class TitleTests
@@ -26,5 +28,21 @@ public class TitleTests
         Assert.Equal(7, ObscuredPrefs.GetInt("Level"));
         Assert.Equal("KO", ObscuredPrefs.GetString("Language"));
         Assert.Equal(120, ObscuredPrefs.GetInt("Cheat_Time"));
+    }
+
+    [Fact]
+    public void TextsComeInTheChosenLanguageAndLabelTheScene()
+    {
+        Game.Fresh();
+        Game.Load("Title_1");
+        Lang_Manager lang = GameObject.Find("Lang_Manager").GetComponent<Lang_Manager>();
+
+        Assert.Equal("Best played with earphones.", GameObject.Find("Text_Guide_Ear").GetComponent<Text>().text);
+        Assert.Equal("This user already exists.", lang.GetText("new_178"));
+        Assert.Equal("", lang.GetText("no_such_text"));
+
+        lang.ChangeLanguage("KO");
+        Assert.Equal("KO", ObscuredPrefs.GetString("Language"));
+        Assert.Equal("기존 유저입니다.", lang.GetText("new_178"));
     }
 }

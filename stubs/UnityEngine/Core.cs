@@ -147,7 +147,7 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type type)
         {
-            string key = type.Name + ":" + path;
+            string key = (type == typeof(Object) ? "GameObject" : type.Name) + ":" + path;
             Object found;
             if (loaded.TryGetValue(key, out found) && found != null) return found;
             string dir = Path.Combine(Engine.DataPath, "Resources", Path.GetDirectoryName(path) ?? "");
@@ -155,15 +155,15 @@ namespace UnityEngine
             string last = path.Split('/').Last();
             if (file != null && (type == typeof(Object) || type == typeof(TextAsset)))
                 found = new TextAsset(File.ReadAllText(file)) { name = last };
-            else found = Placeholder(type, last);
+            else found = Placeholder(type, last, path);
             loaded[key] = found;
             return found;
         }
 
         // missing art and prefabs: a blank placeholder asset named after the last part of the path
-        static Object Placeholder(Type type, string name)
+        static Object Placeholder(Type type, string name, string path)
         {
-            if (type == typeof(Object) || type == typeof(GameObject)) return Engine.PlaceholderAsset(name);
+            if (type == typeof(Object) || type == typeof(GameObject)) return Engine.PlaceholderAsset(name, path);
             if (type == typeof(TextAsset)) return null;
             if (typeof(Component).IsAssignableFrom(type)) return Engine.PlaceholderAsset(name).GetComponent(type);
             var o = (Object)Activator.CreateInstance(type, true);
@@ -246,12 +246,12 @@ namespace UnityEngine.SceneManagement
         }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return LoadSceneAsync(sceneName); }
 
-        // an asynchronous load goes on over a few frames, then the scene loads at the end of a frame
+        // an asynchronous load takes half a second of real time, then the scene loads at the end of a frame
         internal static void AdvanceAsync()
         {
             foreach (AsyncOperation op in loading.ToList())
             {
-                op.progressValue = Math.Min(0.9f, op.progressValue + 0.3f);
+                op.progressValue = Math.Min(0.9f, op.progressValue + Time.unscaledDeltaTime * 1.8f);
                 if (op.progressValue < 0.9f || !op.allowSceneActivation) continue;
                 loading.Remove(op);
                 op.progressValue = 1f;

@@ -8,6 +8,7 @@ namespace UnityEngine
     public class Texture : Object { public int width, height; }
     public class Texture2D : Texture
     {
+        internal Texture2D() { }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }

@@ -66,7 +66,12 @@ namespace UnityEngine
         public Transform root { get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
         public int childCount { get { return children.Count; } }
         [Obsolete] public int GetChildCount() { return children.Count; }
-        public Transform GetChild(int index) { return children[index]; }
+        public Transform GetChild(int index)
+        {
+            // a child by index that the missing scene or prefab held: placeholders up to it
+            while (go.placeholder && index >= children.Count && index >= 0) Engine.MakePlaceholderChild(this, "Child_" + children.Count);
+            return children[index];
+        }
         public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentTransform) if (t == p) return true; return false; }
 
         public void SetParent(Transform p) { SetParent(p, true); }

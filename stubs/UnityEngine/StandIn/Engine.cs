@@ -17,6 +17,7 @@ namespace UnityEngine.StandIn
         static readonly HashSet<string> destroyedNames = new HashSet<string>();
         static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
         static List<Component> deferredAwakes;
+        static readonly List<Component> deferredWiring = new List<Component>();
         static string pendingScene;
         internal static bool creatingAsset;
 
@@ -30,7 +31,16 @@ namespace UnityEngine.StandIn
         public static event Action AfterFixedStep;
         public static event Action BeforeSceneLoad;
 
+        static readonly Dictionary<string, Type[]> prefabScripts = new Dictionary<string, Type[]>();
+        static readonly HashSet<string> absent = new HashSet<string>();
+
         public static void RegisterScene(string name, Action builder) { sceneBuilders[name] = builder; }
+
+        /// <summary>The scripts a missing prefab holds: its placeholder (Resources.Load of the path) gets them.</summary>
+        public static void RegisterPrefab(string path, params Type[] scripts) { prefabScripts[path] = scripts; }
+
+        /// <summary>Names the scene being built does not hold: GameObject.Find makes no placeholder for them.</summary>
+        public static void Absent(params string[] names) { foreach (string n in names) absent.Add(n); }
         public static bool HasScene(string name) { return sceneBuilders.ContainsKey(name); }
 
         /// <summary>Destroys every object and loads the scene at once (the program's start).</summary>
@@ -55,11 +65,14 @@ namespace UnityEngine.StandIn
             foreach (GameObject g in objects.Where(o => o.transform.parentTransform == null && !o.dontDestroyOnLoad && !o.isAsset).ToList())
                 DestroyNow(g);
             destroyedNames.Clear();
+            absent.Clear();
             SceneName = scene;
             deferredAwakes = new List<Component>();
             try { sceneBuilders[scene](); }
             finally
             {
+                foreach (Component c in deferredWiring) StandInReferences(c);
+                deferredWiring.Clear();
                 var awakes = deferredAwakes;
                 deferredAwakes = null;
                 foreach (Component c in awakes) if (!c.destroyed && c.go.activeInHierarchy) Wake(c);
@@ -78,8 +91,52 @@ namespace UnityEngine.StandIn
             SerializedDefaults(c);
             g.components.Add(c);
             Track(c);
+            if (g.placeholder && !c.EngineOwned)
+            {
+                if (deferredAwakes != null) deferredWiring.Add(c);
+                else StandInReferences(c);
+            }
             if (g.activeInHierarchy) ComponentAppeared(c);
             return c;
+        }
+
+        // A script on a placeholder lacks what the missing prefab or scene gave it in the inspector:
+        // a reference to an object is pointed at the object of the field's name (itself, its child, or
+        // an active object of the scene) where one exists; missing art is a blank placeholder asset
+        // named after the field (an empty array of art gets one).
+        static void StandInReferences(Component c)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
+            {
+                Type t = f.FieldType;
+                object value = f.GetValue(c);
+                if (IsArt(t))
+                {
+                    if (value == null) f.SetValue(c, BlankAsset(t, f.Name));
+                }
+                else if (t.IsArray && IsArt(t.GetElementType()))
+                {
+                    if (value == null || ((Array)value).Length == 0)
+                    {
+                        Array one = Array.CreateInstance(t.GetElementType(), 1);
+                        one.SetValue(BlankAsset(t.GetElementType(), f.Name), 0);
+                        f.SetValue(c, one);
+                    }
+                }
+                else if (value == null && (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Component).Assembly))
+                {
+                    GameObject target = c.go.name == f.Name ? c.go
+                        : c.go.transform.children.Select(ch => ch.go).FirstOrDefault(ch => ch.name == f.Name) ?? Match(new[] { f.Name }, true);
+                    if (target != null) f.SetValue(c, t == typeof(GameObject) ? (object)target : target.GetComponent(t));
+                }
+            }
+        }
+        static bool IsArt(Type t) { return t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Material) || typeof(Texture).IsAssignableFrom(t) || t == typeof(RuntimeAnimatorController); }
+        static Object BlankAsset(Type t, string name)
+        {
+            var o = (Object)Activator.CreateInstance(t, true);
+            o.name = name;
+            return o;
         }
 
         internal static void Track(Component c) { if (!(c is Transform)) behaviours.Add(c); }
@@ -219,7 +276,8 @@ namespace UnityEngine.StandIn
             string[] parts = path.Trim('/').Split('/');
             GameObject found = Match(parts, true);
             if (found != null) return found;
-            if (Match(parts, false) != null || destroyedNames.Contains(parts[parts.Length - 1])) return null;
+            string name = parts[parts.Length - 1];
+            if (Match(parts, false) != null || destroyedNames.Contains(name) || absent.Contains(name)) return null;
             // none of that name at all: a placeholder for the scene object
             Transform t = null;
             foreach (string part in parts)
@@ -272,7 +330,14 @@ namespace UnityEngine.StandIn
         /// <summary>A new placeholder root object (the scene table's objects are placeholders).</summary>
         public static GameObject Placeholder(string name) { return new GameObject(name, true, false, true); }
         /// <summary>A placeholder asset (a missing prefab): not in the scene until instantiated.</summary>
-        internal static GameObject PlaceholderAsset(string name) { return new GameObject(name, true, true, true); }
+        internal static GameObject PlaceholderAsset(string name, string path = null)
+        {
+            var g = new GameObject(name, true, true, true);
+            Type[] scripts;
+            if (path != null && prefabScripts.TryGetValue(path, out scripts))
+                foreach (Type t in scripts) g.AddComponent(t);
+            return g;
+        }
 
         internal static Type FindType(string name)
         {
