@@ -154,18 +154,14 @@ namespace SlimeGameServer
             return r;
         }
 
-        // the client sends only appSeq and userId (and ignores the reply); an optional "password"
-        // field is checked against the one kept from the save
+        // the client sends only appSeq and userId (and ignores the reply)
         Reply LoginUser(NameValueCollection f, out string note)
         {
             note = null;
             UserRecord u = FindUser(f["appSeq"], f["userId"]);
             if (u == null) return Fail("no such user", out note);
-            string password = f["password"];
-            if (password != null && password != u.password) return Fail("wrong password", out note);
             u.loginDtm = Now();
             Save();
-            note = password != null ? "password ok" : "no password given";
             Reply r = Ok();
             r.userVO = ToVO(u);
             return r;
