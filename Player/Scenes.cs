@@ -31,6 +31,7 @@ public static class Scenes
         Put("Manager/Device_Manager", typeof(Device_Manager));
         Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
         Put("Manager/GPGS", typeof(GPGS));
+        Put("Front_Canvas/Saving_Window/Text_Title", typeof(Twinkle_Cntr));
     }
 
     static void Loading_1()
@@ -56,6 +57,7 @@ public static class Scenes
         Put("Manager/Popup_Manager", typeof(Popup_Manager_Cntr));
         Put("Manager/GPGS", typeof(GPGS));
         Put("Chat_Princess", typeof(Chat_Cntr));
+        Put("Front_Canvas/Saving_Window/Text_Title", typeof(Twinkle_Cntr));
     }
 
     static void Stage_1()

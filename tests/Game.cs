@@ -13,6 +13,7 @@ static class Game
         PlayerPrefs.DeleteAll();
         Application.systemLanguage = SystemLanguage.English;
         Random.InitState(7);
+        GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
         Scenes.Register();
     }
 
