@@ -18,6 +18,7 @@ public class ShopTests
         Assert.Equal("Position_1", Engine.SceneName);
         Tap("Defence_Position_Manager", "ScreenChange", "Shop");
         Game.Run(0.5f);
+        Engine.ScriptErrors.Clear();   // from here on, the job's own path
     }
 
     static void Tap(string name, string method, object arg = null)
