@@ -156,6 +156,7 @@ namespace UnityEngine.UI
                 if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
                 if (current == v) return;
                 current = v;
+                if (textComponent != null) textComponent.text = v;   // its text child shows what is typed
                 onValueChanged.Invoke(v);
             }
         }
