@@ -89,7 +89,7 @@ public static class Program
                     break;
                 case "type":
                     if (words.Length < 3) { output.WriteLine("usage: type PATH TEXT"); break; }
-                    GameObject field = Engine.Lookup(words[1]);
+                    GameObject field = Engine.Lookup(words[1]) ?? GameObject.Find(words[1]);
                     if (field == null) { output.WriteLine("no object " + words[1]); break; }
                     field.GetComponent<InputField>().text = line.Substring(line.IndexOf(words[1], StringComparison.Ordinal) + words[1].Length).Trim();
                     output.WriteLine(words[1] + " = \"" + field.GetComponent<InputField>().text + "\"");
