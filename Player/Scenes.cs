@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 /// <summary>
 /// The scene table: for each scene, the root objects that the scripts look up by name and the
@@ -46,8 +47,8 @@ public static class Scenes
         Put("Manager/Device_Manager", typeof(Device_Manager));
         Put("Manager/Sound_Manager", typeof(Sound_Manager_Cntr));
         Put("Manager/Common_Manager", typeof(Common_Manager_Cntr));
-        Put("Manager/Defence_Position_Manager", typeof(Defence_Position_Manager_Cntr));
         Put("Manager/Levelup_Manager", typeof(Levelup_Manager_Cntr));
+        Put("Manager/Defence_Position_Manager", typeof(Defence_Position_Manager_Cntr));
         Put("Manager/Enhance_Manager", typeof(Enhance_Manager_Cntr));
         Put("Manager/God_Manager", typeof(God_Manager_Cntr));
         Put("Manager/Shop_Manager", typeof(Shop_Manager_Cntr));
@@ -58,6 +59,27 @@ public static class Scenes
         Put("Manager/GPGS", typeof(GPGS));
         Put("Chat_Princess", typeof(Chat_Cntr));
         Put("Front_Canvas/Saving_Window/Text_Title", typeof(Twinkle_Cntr));
+        Put("Main_Camera", typeof(Camera)).tag = "MainCamera";
+        // the lobby's screens and menu are one object each: Lang_Manager finds them under Canvas, the managers by name
+        foreach (string screen in new[] { "Position", "Levelup", "Baby", "Boss", "Enhance", "God", "Shop" }) Put("Canvas/" + screen);
+        Put("Canvas/Position/Scroll_Detail_Position/Main_Menu_Button");
+        // the party's slots (tag Slot), named as SavePositionData keeps them; their lock types are Common.LockCheck's
+        foreach (string slot in new[] { "First_Top", "First_Bottom", "Second_Top", "Second_Bottom", "Last_Top", "Last_Bottom" })
+        {
+            GameObject s = Put("Slot_" + slot, typeof(Slot_Cntr));
+            s.tag = "Slot";
+            s.GetComponent<Slot_Cntr>().Slot_Name = s.GetComponent<Slot_Cntr>().LockType = slot;
+        }
+        // lock covers (tag Lock) that Common.LockReset resets: the premium classes' and the 2nd and 3rd helper's
+        foreach (string type in new[] { "Icer", "Ninja", "Hunter", "Buffer", "Baby_2", "Baby_3" })
+        {
+            GameObject l = Put("Lock_" + type, typeof(Lock_Cntr));
+            l.tag = "Lock";
+            l.GetComponent<Lock_Cntr>().LockType = type;
+        }
+        // the coupon field: what is typed shows in its text child, which CouponCheck reads
+        Put("Front_Canvas/Input_Coupon_Window/InputField_Coupon", typeof(InputField)).GetComponent<InputField>().textComponent =
+            Put("Front_Canvas/Input_Coupon_Window/InputField_Coupon/Text_Coupon", typeof(Text)).GetComponent<Text>();
     }
 
     static void Stage_1()
