@@ -194,6 +194,7 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
     //슬라임 슬롯 세팅 체크
         public void checkSlimeSlot()
         {
+            SelectedSlotCoun = 0;
             if(!ObscuredPrefs.GetString("Slot_First_Top").Equals(string.Empty))
             {
                 SelectedSlotCoun++;
@@ -225,7 +226,6 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
 	public void ScreenChange(string Type)
 	{
         StopCoroutine("IE_ShowSelectedPortrait");
-		Current_Screen = Type;
 
 		switch(Type)
 		{
@@ -358,6 +358,7 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
                 Shop_Manager.SendMessage("UpdateMedalAmount");
                 break;
         }
+		Current_Screen = Type;
 	}
 	public void HiddenAllScreen()
 	{
