@@ -261,7 +261,7 @@ public partial class Levelup_Manager_Cntr : MonoBehaviour
         Total_Star = CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("Clear_Max_Stage") * 3;
         Use_Star = Data_Manager_Cntr.LevelupStar_int *
             (Defender_HP_Level + Defender_MOVE_SPEED_Level + Defender_JUMP_HEIGHT_Level + Defender_SHIELD_HP_Level + Defender_SHIELD_SIZE_Level + Defender_KNOCKBACK_Level +
-            Gunner_HP_Level + Gunner_MOVE_SPEED_Level + Gunner_JUMP_HEIGHT_Level + Gunner_JUMP_HEIGHT_Level + Gunner_BULLET_COUNT_Level + Gunner_POWER_Level +
+            Gunner_HP_Level + Gunner_MOVE_SPEED_Level + Gunner_JUMP_HEIGHT_Level + Gunner_BULLET_COUNT_Level + Gunner_POWER_Level +
             Sniper_HP_Level + Sniper_MOVE_SPEED_Level + Sniper_JUMP_HEIGHT_Level + Sniper_BULLET_COUNT_Level + Sniper_POWER_Level + Sniper_RANGE_Level +
             Turreter_HP_Level + Turreter_MOVE_SPEED_Level + Turreter_BULLET_COUNT_Level + Turreter_POWER_Level +
             Bomber_HP_Level + Bomber_MOVE_SPEED_Level + Bomber_JUMP_HEIGHT_Level + Bomber_BOMB_COUNT_Level + Bomber_POWER_Level + Bomber_RANGE_Level + Bomber_BOMB_SIZE_Level + 
