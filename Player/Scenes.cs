@@ -80,6 +80,18 @@ public static class Scenes
         // the coupon field: what is typed shows in its text child, which CouponCheck reads
         Put("Front_Canvas/Input_Coupon_Window/InputField_Coupon", typeof(InputField)).GetComponent<InputField>().textComponent =
             Put("Front_Canvas/Input_Coupon_Window/InputField_Coupon/Text_Coupon", typeof(Text)).GetComponent<Text>();
+        // the Enhance screen's weapon icons: Enhance_Manager_Cntr reaches weapon N of a class at
+        // Enhance_Detail_<Class>/Weapon/N; its Item_Cntr shows that weapon (stage weapons, then the made ones)
+        foreach (string c in Classes)
+        {
+            int stageWeapons = (int)typeof(Data_Manager_Cntr).GetField(c + "_Weapon_Total_Count").GetValue(null);
+            for (int n = 1; n <= stageWeapons || typeof(Enhance_Manager_Cntr).GetField(c + "_Item_1_" + n) != null; n++)
+            {
+                Item_Cntr icon = Put("Enhance_Detail_" + c + "/Weapon/" + n, typeof(Item_Cntr)).GetComponent<Item_Cntr>();
+                icon.Slime = c;
+                icon.Weapon_No = n.ToString();
+            }
+        }
     }
 
     static void Stage_1()
