@@ -94,6 +94,13 @@ public static class Program
                     field.GetComponent<InputField>().text = line.Substring(line.IndexOf(words[1], StringComparison.Ordinal) + words[1].Length).Trim();
                     output.WriteLine(words[1] + " = \"" + field.GetComponent<InputField>().text + "\"");
                     break;
+                case "toggle":
+                    if (words.Length < 2) { output.WriteLine("usage: toggle PATH"); break; }
+                    Toggle box = Engine.Lookup(words[1])?.GetComponent<Toggle>();
+                    if (box == null) { output.WriteLine("no toggle " + words[1]); break; }
+                    box.isOn = !box.isOn;
+                    output.WriteLine(words[1] + " " + (box.isOn ? "on" : "off"));
+                    break;
                 case "prefs":
                     foreach (var p in PlayerPrefs.Entries())
                         if (words.Length < 2 || p.Key == words[1]) output.WriteLine(p.Key + " = " + p.Value);
@@ -106,7 +113,7 @@ public static class Program
                     output.WriteLine("bye");
                     return false;
                 case "help":
-                    output.WriteLine("wait SECONDS | tap PATH METHOD [ARG] | key NAME | buy PRODUCT_ID | show PATH | type PATH TEXT | prefs [KEY] | scene | quit");
+                    output.WriteLine("wait SECONDS | tap PATH METHOD [ARG] | key NAME | buy PRODUCT_ID | show PATH | type PATH TEXT | toggle PATH | prefs [KEY] | scene | quit");
                     break;
                 default:
                     output.WriteLine("unknown command '" + words[0] + "' (help lists them)");
