@@ -686,6 +686,7 @@ public partial class Levelup_Manager_Cntr : MonoBehaviour {
     {
       Stat.Find("Text_Level").GetComponent<Text>().text = ObscuredPrefs.GetInt(Type + "_" + Stat.name + "_Level") + " / " + Max_Level;
     }
+    Scroll_Detail_Level.transform.Find("Viewport").Find("Content").Find("Text_Slime_Lv_Value").GetComponent<Text>().text = ObscuredPrefs.GetInt(Type + "_Level").ToString();
 
   }
 
