@@ -32,12 +32,13 @@ namespace UnityEngine.StandIn
         public static event Action BeforeSceneLoad;
 
         static readonly Dictionary<string, Type[]> prefabScripts = new Dictionary<string, Type[]>();
+        static readonly HashSet<Type> prefabOwned = new HashSet<Type>();
         static readonly HashSet<string> absent = new HashSet<string>();
 
         public static void RegisterScene(string name, Action builder) { sceneBuilders[name] = builder; }
 
         /// <summary>The scripts a missing prefab holds: its placeholder (Resources.Load of the path) gets them.</summary>
-        public static void RegisterPrefab(string path, params Type[] scripts) { prefabScripts[path] = scripts; }
+        public static void RegisterPrefab(string path, params Type[] scripts) { prefabScripts[path] = scripts; prefabOwned.UnionWith(scripts); }
 
         /// <summary>Names the scene being built does not hold: GameObject.Find makes no placeholder for them.</summary>
         public static void Absent(params string[] names) { foreach (string n in names) absent.Add(n); }
@@ -155,9 +156,14 @@ namespace UnityEngine.StandIn
             else if (type == typeof(Renderer)) type = typeof(SpriteRenderer);
             else if (type == typeof(UI.Graphic) || type == typeof(UI.MaskableGraphic)) type = typeof(UI.Image);
             else if (type == typeof(Behaviour) || type == typeof(Component)) return null;
+            // a script named as a prefab's script is that prefab's: another object that lacks it has none
+            if (prefabOwned.Contains(type)) return null;
             if (type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
             if (type == typeof(RectTransform)) return g.transform as RectTransform;
-            return AddComponent(g, type);
+            Component c = AddComponent(g, type);
+            // the missing prefab's sound: a blank placeholder clip
+            if (c is AudioSource a) a.clip = (AudioClip)BlankAsset(typeof(AudioClip), "clip");
+            return c;
         }
 
         static void SerializedDefaults(Component c)
