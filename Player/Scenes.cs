@@ -16,7 +16,7 @@ public static class Scenes
         foreach (string c in Classes)
         {
             Engine.RegisterPrefab("Prefab/Slimes/" + c, Type.GetType(c + "_Cntr, Assembly-CSharp"));
-            Engine.RegisterPrefab("Prefab/NPC/" + c + "_NPC", Type.GetType("NPC_" + c + ", Assembly-CSharp"));
+            Engine.RegisterPrefab("Prefab/NPC/" + c + "_NPC", Type.GetType("NPC_" + c + ", Assembly-CSharp"), Type.GetType(c + "_Cntr, Assembly-CSharp"));
         }
         Engine.RegisterScene("Title_1", Title_1);
         Engine.RegisterScene("Loading_1", Loading_1);
