@@ -17,9 +17,9 @@ public class Scroll_Cntr : MonoBehaviour
 	[HideInInspector]
 	public GameObject Scroll_Center;	//마법 시작점
 
-	public Vector3 Scroll_Distance = new Vector3(0.8f, 0.6f, 0f);	//주인과의 거리
-	public float Damage = 10f;			//공격력 (슬라임 스탯 설정시 덮어씀)
-	public float Scroll_Range = 3f;		//마법 범위 (전기볼 반경)
+	public Vector3 Scroll_Distance;	//주인과의 거리
+	public float Damage;			//공격력 (슬라임 스탯 설정시 덮어씀)
+	public float Scroll_Range;		//마법 범위 (전기볼 반경)
 
 	//둥둥임
 	private float WaveAmount;

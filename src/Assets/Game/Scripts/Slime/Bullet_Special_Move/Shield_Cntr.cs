@@ -14,11 +14,11 @@ public class Shield_Cntr : MonoBehaviour
 	private GameObject Blood_Manager;
 	private GameObject Slime_Default;
 
-	public float Damage = 1.0f;				// 방패에 부딪힌 적이 받는 피해
-	public float HP_Max = 100.0f;
-	public float HP = 100.0f;
-	public float Shield_Size = 1.0f;		// 방패 크기 (localScale)
-	public float Knockback_Power = 2.0f;	// 방패에 부딪힌 적이 밀려나는 거리
+	public float Damage;				// 방패에 부딪힌 적이 받는 피해
+	public float HP_Max;
+	public float HP;
+	public float Shield_Size;		// 방패 크기 (localScale)
+	public float Knockback_Power;	// 방패에 부딪힌 적이 밀려나는 거리
 
 	private Vector3 Shield_Distance;		// Slime_Default 로부터 방패까지의 거리 (프리팹 배치 그대로)
 	private string Broken_YN = "N";

@@ -19,14 +19,14 @@ public class Shotgun_Cntr : MonoBehaviour {
 	private GameObject Main_Camera;             // main camera
 	private GameObject Slime_Default;           // the slime body
 	private Bullet_Manager_Cntr BMC;
-	public float ShotDelay = 0.6f;              // delay between shots
-	public float Bullet_Count_Max = 6;          // magazine size - max
-	public float Bullet_Count = 6;              // magazine - now
-	public float Bullet_Speed = 1f;             // range multiplier of the pellets
-	public float Damge = 1f;                    // damage of one pellet
+	public float ShotDelay;                    // delay between shots
+	public float Bullet_Count_Max;             // magazine size - max
+	public float Bullet_Count;                  // magazine - now
+	public float Bullet_Speed;                  // range multiplier of the pellets
+	public float Damge;                         // damage of one pellet
 	public string Reloading_YN = "N";           // reloading or not
-	public int Pellet_Count = 5;                // pellets per shot
-	public float Spread_Angle = 24f;            // whole fan of the pellets (degrees)
+	public int Pellet_Count;                    // pellets per shot
+	public float Spread_Angle;                 // whole fan of the pellets (degrees)
 	private float ShotRange = 6f;               // base range of a pellet
 	private int layerMask;                      // raycast layers
 	private GameObject Bullet_Point;            // muzzle tip
@@ -40,7 +40,7 @@ public class Shotgun_Cntr : MonoBehaviour {
 	private GameObject ReloadCount;             // reload time left (object)
 	[HideInInspector]
 	public float ReloadTime;                    // reload time left
-	public float ReloadDelay = 2f;              // reload time
+	public float ReloadDelay;                   // reload time
 	private Text Text_Reload;                   // reload time left (text)
 	[HideInInspector]
 	public string ReloadComplete_YN = "Y";      // reload sound played or not

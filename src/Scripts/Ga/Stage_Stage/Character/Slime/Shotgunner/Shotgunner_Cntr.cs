@@ -484,7 +484,7 @@ public class Shotgunner_Cntr : Slime_Class
 		Ani_Manager.SendMessage ("CallAni", Arr_Ani);
 		if (gameObject.tag.Equals ("Party")) {
 			Stage_Manager.SendMessage ("SetPortraitsDie", "Shotgunner");
-			Destroy (GameObject.Find("Shotguner_Pad"));
+			Destroy (GameObject.Find("Shotgunner_Pad"));
 		}
 		Stage_Manager.SendMessage ("SetPartySlider");
 		Destroy (gameObject);
