@@ -215,6 +215,7 @@ namespace UnityEngine
     {
         internal GameObject go;
         internal bool awoken, started, enabledCalled;
+        internal bool madeBlank;        // given blank to a placeholder when asked for
 
         public GameObject gameObject { get { return go; } }
         public Transform transform { get { return go?.transformComponent; } }
