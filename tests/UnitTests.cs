@@ -15,7 +15,6 @@ public class UnitTests
     // tag "Party" their missing prefab held, and the lines are placed apart (the scene held them).
     static Party_Cntr Stage(params string[] party)
     {
-        Game.Fresh();
         Game.Load("Title_1");
         ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
         ObscuredPrefs.SetString("PlayType", "Control");
@@ -77,6 +76,7 @@ public class UnitTests
     [Fact]
     public void S6_AGunnerIsSelectedMovesDashesJumpsAimsFiresReloadsAndIsBoostedByItsAbility()
     {
+        Game.Fresh();
         Party_Cntr party = Stage("Gunner", "Defender");
         Gunner_Cntr gunner = GameObject.Find("Slime_Gunner").GetComponent<Gunner_Cntr>();
         Slime_Cntr body = gunner.SLMC;
@@ -164,6 +164,7 @@ public class UnitTests
     [InlineData("Buffer", "ChangeBuff;OnOffBuff")]
     public void S6_EachClassFiresItsWeaponKindAtAnEnemy(string cls, string commands)
     {
+        Game.Fresh();
         Party_Cntr party = Stage(cls);
         Slime_Class slime = GameObject.Find("Slime_" + cls).GetComponent<Slime_Class>();
         Arm(slime);
@@ -190,6 +191,113 @@ public class UnitTests
         slime.SendMessage("Change", "Slime");
         Assert.True(slime.Slime_Default.activeSelf);
         Assert.False(slime.Slime_Bot.activeSelf);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    // A sensor of the missing prefabs, added as setup: a trigger that stands for an enemy's "Enemy_Trigger".
+    static void EnemyTrigger(Transform near, Vector3 offset)
+    {
+        var trigger = new GameObject("Enemy_Trigger");
+        trigger.tag = "Enemy_Trigger";
+        trigger.AddComponent<BoxCollider2D>().isTrigger = true;
+        trigger.AddComponent<Rigidbody2D>().isKinematic = true;
+        trigger.transform.SetParent(near, false);
+        trigger.transform.localPosition = offset;
+    }
+
+    [Fact]
+    public void S7_BotFormShootsByItselfAndTheChosenBabiesAndBossAttackWhenAnEnemyIsNear()
+    {
+        Game.Fresh();
+        ObscuredPrefs.SetString("Baby_Gunner_Selected_YN", "Y");
+        ObscuredPrefs.SetString("Selected_Boss", "Sworder");
+        Party_Cntr party = Stage("Gunner", "Defender");
+        NPC_Manager_Cntr npcs = GameObject.Find("NPC_Manager").GetComponent<NPC_Manager_Cntr>();
+        string[] made = npcs.arr_Npc.Cast<GameObject>().Select(n => n.name + ":" + n.tag).ToArray();
+        Assert.Contains("Gunner_Baby_NPC:First_Line_NPC", made);
+        Assert.Contains("Gunner_Baby_NPC:Last_Line_NPC", made);
+        Assert.Contains("Sworder_Boss_NPC:Second_Line_NPC", made);
+        GameObject boss = npcs.arr_Npc.Cast<GameObject>().First(n => n.name == "Sworder_Boss_NPC");
+        Assert.Equal(new Vector3(2, 2, 0), boss.transform.localScale);
+        Assert.Equal("Boss", boss.GetComponent<NPC_Class>().Slime_Type);
+
+        // the first line's helpers were set going with the waves; the sensor tells them an enemy is near
+        NPC_Gunner baby = npcs.arr_Npc.Cast<GameObject>().First(n => n.tag == "First_Line_NPC").GetComponent<NPC_Gunner>();
+        Assert.Equal("Y", baby.Move_YN);
+        Assert.Equal("N", baby.GNC.Gun_Fire_YN);
+        GameObject sensor = new GameObject("Enemy_Check_Trigger");                  // setup: the prefab's sensor
+        sensor.transform.SetParent(baby.Slime_Default.transform, false);
+        sensor.AddComponent<BoxCollider2D>().isTrigger = true;
+        sensor.AddComponent<EnemyCheckTrigger_Cntr>();
+        EnemyTrigger(sensor.transform, Vector3.zero);
+        Game.Run(0.5f);
+        Assert.Equal("Y", baby.EnemyNear);
+        Assert.Equal("Y", baby.GNC.Gun_Fire_YN);
+
+        // a slime not selected is a bot; its gun (setup: the prefab's, with its range) shoots an enemy in range
+        Tap("Now_Selected_Slime_Change", "Slime_Gunner");
+        Defender_Cntr defender = GameObject.Find("Slime_Defender").GetComponent<Defender_Cntr>();
+        Assert.Equal("Bot", defender.ChangeStatus);
+        Assert.True(defender.Slime_Bot.activeSelf);
+        Assert.False(defender.Shield.activeSelf);
+        GameObject botGun = new GameObject("Bot_Gun");
+        botGun.transform.SetParent(defender.Slime_Bot.transform, false);
+        new GameObject("Bullet_Point").transform.SetParent(botGun.transform, false);
+        new GameObject("Animation_Fire_Start_Point").transform.SetParent(botGun.transform, false);
+        botGun.AddComponent<CircleCollider2D>().radius = 8;
+        botGun.GetComponent<CircleCollider2D>().isTrigger = true;
+        Bot_Gun_Cntr gun = botGun.AddComponent<Bot_Gun_Cntr>();
+        EnemyTrigger(botGun.transform, new Vector3(3, 0, 0));
+        Game.Run(0.5f);
+        Assert.NotNull(gun.TargetEnemy);
+        Assert.Contains(Object.FindObjectsOfType<Bullet_Ctrl>(), b => b.name == "SlimeMissile_Bot_Gun");
+
+        Tap("Now_Selected_Slime_Change", "Slime_Defender");
+        Assert.Equal("Slime", defender.ChangeStatus);
+        Assert.True(defender.Shield.activeSelf);
+        Assert.False(defender.Slime_Bot.activeSelf);
+        Assert.Equal("Bot", GameObject.Find("Slime_Gunner").GetComponent<Gunner_Cntr>().ChangeStatus);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S8_KillsChargeTheGaugesAndEachAirSupportGoesOnlyWhenReady()
+    {
+        Game.Fresh();
+        Stage("Gunner");
+        AirStrike_Manager_Cntr air = GameObject.Find("AirStrike_Manager").GetComponent<AirStrike_Manager_Cntr>();
+        GameObject manager = air.gameObject;
+        manager.SendMessage("AirStrikeGo", "Missile");                   // not charged: nothing
+        Assert.Equal("N", air.AirStrike_Ready_YN);
+
+        Enemy_Class enemy = Target(Vector3.zero);
+        int kills = ObscuredPrefs.GetInt("Kill_Slime_Count");
+        while (air.AirStrike_Ready_YN != "Y" || air.AirStrike_Arrow_Ready_YN != "Y" || air.AirStrike_Bullet_Ready_YN != "Y" || air.AirStrike_Dragon_Ready_YN != "Y")
+        {
+            enemy.gameObject.transform.parent.gameObject.SetActive(true);
+            enemy.HP = 1;
+            enemy.SendMessage("Hurt", 5f);                               // a kill, as a shot gives it
+        }
+        Assert.True(ObscuredPrefs.GetInt("Kill_Slime_Count") - kills >= 10);
+        Assert.Equal(air.Current_Charge, ObscuredPrefs.GetInt("Current_Charge"));
+        Game.Run(0.5f);
+        Assert.Equal(air.Current_Charge + " / 100", GameObject.Find("AirStrike").transform.Find("Text_Charge").GetComponent<Text>().text);
+
+        foreach (string type in new[] { "Missile", "Arrow", "Bullet", "Dragon" }) manager.SendMessage("AirStrikeGo", type);
+        Assert.Equal("1", air.AirStrike_Ready_YN);
+        Assert.Equal("1", air.AirStrike_Arrow_Ready_YN);
+        Assert.Equal("1", air.AirStrike_Bullet_Ready_YN);
+        Assert.Equal("Y", air.Dragon_Doing_YN);
+        Assert.Equal(0, air.Current_Charge_Dragon);
+        Game.Run(12);
+        Assert.Equal("N", air.AirStrike_Ready_YN);                       // spent: charged again from 0
+        Assert.Equal(0, air.Current_Charge);
+        Assert.Equal("N", air.Dragon_Doing_YN);
+
+        GameObject.Find("Stage_Manager").SendMessage("EnemyAirStrike");  // the enemy's air strike
+        Assert.Equal("Y", air.Enemy_Strike_Doing_YN);
+        Game.Run(15);
+        Assert.Equal("N", air.Enemy_Strike_Doing_YN);
         Assert.Empty(Engine.ScriptErrors);
     }
 }
