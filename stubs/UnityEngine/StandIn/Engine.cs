@@ -161,9 +161,10 @@ namespace UnityEngine.StandIn
             if (type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
             if (type == typeof(RectTransform)) return g.transform as RectTransform;
             // a placeholder that got its script when its owner asked for it held that one only
-            if (typeof(MonoBehaviour).IsAssignableFrom(type) && g.components.Any(x => x.madeBlank && !x.destroyed)) return null;
+            bool script = type.Assembly != typeof(Component).Assembly;
+            if (script && g.components.Any(x => x.madeBlank && !x.destroyed)) return null;
             Component c = AddComponent(g, type);
-            if (c is MonoBehaviour) c.madeBlank = true;
+            c.madeBlank = script;
             // the missing prefab's sound: a blank placeholder clip
             if (c is AudioSource a) a.clip = (AudioClip)BlankAsset(typeof(AudioClip), "clip");
             return c;
