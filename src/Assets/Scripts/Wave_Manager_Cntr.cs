@@ -217,11 +217,11 @@ public class Wave_Manager_Cntr : MonoBehaviour {
 			NOH.Add ("Semi_No2", Half_No2);
 			NOH.Add ("Semi_No3", Half_No3);
 			NOH.Add ("Semi_No4", Half_No4);
-			NOH.Add ("Semi_No5", Half_No4);
-			NOH.Add ("Semi_No6", Half_No5);
-			NOH.Add ("Semi_No7", Half_No6);
-			NOH.Add ("Semi_No8", Half_No7);
-			NOH.Add ("Semi_No9", Half_No8);
+			NOH.Add ("Semi_No5", Half_No5);
+			NOH.Add ("Semi_No6", Half_No6);
+			NOH.Add ("Semi_No7", Half_No7);
+			NOH.Add ("Semi_No8", Half_No8);
+			NOH.Add ("Semi_No9", Half_No9);
 			NOH.Add ("Semi_No10", Half_No10);
 
 
