@@ -62,6 +62,8 @@ public static class Scenes
     {
         // the party's slimes are made by Stage_Cntr.SetParty, not held by the scene
         foreach (string c in Classes) Engine.Absent("Slime_" + c);
+        // nor the tutorial's enemy: Tuto_Manager_Cntr calls it in through Enemy_Manager_Cntr
+        Engine.Absent("Tuto_Enemy");
         Put("Main_Camera", typeof(Camera), typeof(Camera_Cntr)).tag = "MainCamera";
         Put("Manager/Lang_Manager", typeof(Lang_Manager));
         Put("Manager/Device_Manager", typeof(Device_Manager));
@@ -77,7 +79,8 @@ public static class Scenes
         Put("Manager/Boss_Manager", typeof(Boss_Manager_Cntr));
         Put("Manager/NPC_Manager", typeof(NPC_Manager_Cntr));
         Put("Manager/Ani_Manager", typeof(Ani_Manager_Cntr));
-        Put("Manager/Blood_Manager", typeof(Blood_Cntr));
+        // no placeholder: Camera_Cntr falls back to it when the party is gone and asks it for a Slime_Default it holds not
+        new GameObject("Blood_Manager", typeof(Blood_Cntr)).transform.SetParent(Put("Manager").transform, false);
         Put("Manager/Missile_Manager", typeof(Missile_Manager_Cntr));
         Put("Manager/Bullet_Manager", typeof(Bullet_Manager_Cntr));
         Put("Manager/BulletLine_Manager", typeof(BulletLineManager_Cntr));

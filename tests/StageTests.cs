@@ -12,6 +12,13 @@ public class StageTests
     // a player who has left the tutorial and taps Battle with Gunner and Sniper on the first line
     static Stage_Cntr Battle(int stage = 1, string playType = "Control")
     {
+        Setup(stage, playType);
+        Game.Load("Stage_1");
+        return GameObject.Find("Stage_Manager").GetComponent<Stage_Cntr>();
+    }
+
+    static void Setup(int stage, string playType = "Control")
+    {
         Game.Fresh();
         Game.Load("Title_1");
         ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
@@ -21,8 +28,6 @@ public class StageTests
         ObscuredPrefs.SetString("Slot_First_Bottom", "Sniper");
         ObscuredPrefs.SetString("Gunner_First_YN", "Y");
         ObscuredPrefs.SetString("Sniper_First_YN", "Y");
-        Game.Load("Stage_1");
-        return GameObject.Find("Stage_Manager").GetComponent<Stage_Cntr>();
     }
 
     static void RunUntil(System.Func<bool> done, float seconds)
@@ -62,10 +67,7 @@ public class StageTests
         Assert.Equal(-30 * Data_Manager_Cntr.Relay_Price_Int, ObscuredPrefs.GetInt("Medal_Count"));
         Assert.Equal(-Data_Manager_Cntr.Relay_Price_Diamond_Count, ObscuredPrefs.GetInt("Gem_Count"));
 
-        Game.Fresh();
-        Game.Load("Title_1");
-        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
-        ObscuredPrefs.SetInt("Selected_Stage", 25);
+        Setup(25);
         ObscuredPrefs.SetInt("Enemy_Diamond_God_Time", 10);
         ObscuredPrefs.SetInt("Enemy_God_Time", -1);
         Game.Load("Stage_1");
@@ -126,6 +128,151 @@ public class StageTests
         Game.Run(1);
         Assert.InRange(stage.Wave_Time, 1f, stage.Wave_Time_Max - 0.1f);
         Assert.Equal(stage.Wave_Time.ToString("F2"), Engine.Lookup("Timer_Text").GetComponent<Text>().text);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    // the last damage number of that kind shown on the world canvas
+    static string Shown(string kind)
+    {
+        return GameObject.Find("World_Canvas").transform.Cast<Transform>().Last(t => t.name.StartsWith(kind) && t.gameObject.activeSelf).GetComponent<Text>().text;
+    }
+
+    static int Charges(AirStrike_Manager_Cntr a) { return a.Current_Charge + a.Current_Charge_Arrow + a.Current_Charge_Bullet + a.Current_Charge_Dragon; }
+
+    [Fact]
+    public void S3_AHitCountsTheComboAndAKillPaysMedalsExpAndCharge()
+    {
+        Stage_Cntr stage = Fighting();
+        AirStrike_Manager_Cntr air = Get<AirStrike_Manager_Cntr>("AirStrike_Manager");
+        Enemy_Class enemy = Enemies()[0];
+        enemy.MedalAmount = 10;     // the enemy prefab's numbers (blank on the placeholder)
+        enemy.exp = 600;
+        float hp = enemy.HP;
+        int charge = Charges(air);
+
+        enemy.Hurt(10);
+        Assert.Equal(hp - 10, enemy.HP);
+        Assert.Equal("1 连击!", Engine.Lookup("Combo_Count").GetComponent<Text>().text);
+        Assert.True(Engine.Lookup("Combo_Count").GetComponent<Text>().enabled);
+        int shown = int.Parse(Shown("Normal_Damage_Value"));
+        Assert.True(shown >= 5 && shown <= 10 || shown >= 15 && shown <= 20);
+
+        enemy.Hurt(100000);
+        Assert.False(enemy.gameObject.activeInHierarchy);
+        Assert.Equal(1, ObscuredPrefs.GetInt("Kill_Slime_Count"));
+        Assert.Equal(10, ObscuredPrefs.GetInt("Medal_Count"));
+        Assert.Equal(10, Data_Manager_Cntr.StageMedalAmount);
+        Assert.Equal(2, ObscuredPrefs.GetInt("Level"));              // 600 exp of 500: team level up
+        Assert.Equal(100, ObscuredPrefs.GetInt("Current_Exp"));
+        Assert.Equal(1000, ObscuredPrefs.GetInt("Target_Exp"));
+        Assert.Equal("2", Engine.Lookup("Exp/Text_Level").GetComponent<Text>().text);
+        Assert.InRange(Charges(air) - charge, 1, 3);
+
+        // medal buffs: the shop's Buff_Medal adds a tenth a level, the ad buff its power times the amount
+        ObscuredPrefs.SetInt("Buff_Medal", 5);
+        ObscuredPrefs.SetInt("Ad_Medal_Buff_Time", 100);
+        ObscuredPrefs.SetInt("Ad_Medal_Buff_Power", 2);
+        RunUntil(() => Enemies().Length > 0, 5);
+        Enemy_Class next = Enemies()[0];
+        next.MedalAmount = 10;
+        next.Die();
+        Assert.Equal(10 + 35, ObscuredPrefs.GetInt("Medal_Count"));
+        Game.Run(1.1f);
+        Assert.Equal(Common.ChangeToMoney(45), GameObject.Find("Medal/Text_Count").GetComponent<Text>().text);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    static Stage_Cntr Result(Stage_Cntr stage, float seconds)
+    {
+        RunUntil(() => GameObject.Find("Mission_Completed").transform.localScale == Vector3.one, seconds);
+        Game.Run(0.5f);
+        return stage;
+    }
+
+    [Fact]
+    public void S4_AfterTheLastWaveTheBossComesAndItsDeathWinsTheStage()
+    {
+        Setup(25);
+        ObscuredPrefs.SetInt("Enemy_Diamond_God_Time", 10);
+        ObscuredPrefs.SetInt("Enemy_God_Time", -1);
+        Game.Load("Stage_1");
+        Stage_Cntr stage = Get<Stage_Cntr>("Stage_Manager");
+        int god = stage.Enemy_God_No;
+        Wave_Manager_Cntr waves = Get<Wave_Manager_Cntr>("Wave_Manager");
+
+        RunUntil(() => stage.StageStatus == "Boss" && GameObject.Find("Enemy_Boss") != null, 120);
+        Assert.Equal(5, waves.Current_Wave_No);
+        Enemy_Class boss = GameObject.Find("Enemy_Boss/Enemy").GetComponent<Enemy_Class>();
+        Assert.Equal(10, boss.Level);              // an enemy god's boss: the team level x 10
+        Assert.True(GameObject.Find("BossLife").activeSelf);
+        boss.MedalAmount = 1000;
+
+        boss.Hurt(boss.HP / 2);
+        Assert.Equal(boss.HP_Max / 2, boss.HP, 1);
+        boss.Hurt(boss.HP_Max);
+        Assert.Equal("Die", stage.EnemyBossStatus);
+        Result(stage, 20);
+
+        Assert.Equal("Completed", stage.StageStatus);
+        Assert.Equal(25, ObscuredPrefs.GetInt("Clear_Max_Stage"));
+        Assert.Equal("Y", ObscuredPrefs.GetString("God_" + god + "_YN"));
+        Assert.Equal(1, ObscuredPrefs.GetInt("Easy_Enemy_God_Get_Count"));
+        GameObject result = GameObject.Find("Mission_Completed");
+        Assert.True(result.transform.Find("Win_Mark").gameObject.activeSelf);
+        Assert.True(result.transform.Find("Result_MedalAndExp/Icon_God").gameObject.activeSelf);
+        Game.Run(2);
+        Assert.Equal(27, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 9 steps of 3
+        Assert.Equal(54, ObscuredPrefs.GetInt("Gunner_Exp"));        // 9 steps of 2 x 3, no ace without damage
+        Assert.Equal(Common.ChangeToMoney(Data_Manager_Cntr.StageMedalAmount), result.transform.Find("Result_MedalAndExp/Text_Medal").GetComponent<Text>().text);
+        Assert.True(Data_Manager_Cntr.StageMedalAmount >= 1000);
+        Assert.True(result.transform.Find("Next").gameObject.activeSelf);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S5_TheWaveTimeBreaksTheLinesOneByOneThenTheStageIsLost()
+    {
+        Setup(1);
+        ObscuredPrefs.SetString("Slot_Second_Top", "Defender");
+        ObscuredPrefs.SetString("Slot_Last_Top", "Archer");
+        foreach (string c in new[] { "Defender", "Archer" }) ObscuredPrefs.SetString(c + "_First_YN", "Y");
+        Game.Load("Stage_1");
+        Stage_Cntr stage = Get<Stage_Cntr>("Stage_Manager");
+
+        RunUntil(() => stage.CurrentLine == "Second", 120);
+        Assert.Equal("Second", stage.CurrentLine);
+        Assert.Null(GameObject.Find("Slime_Gunner"));
+        Assert.NotNull(GameObject.Find("Slime_Defender"));
+        Assert.Equal("Doing", stage.StageStatus == "Boss" ? "Doing" : stage.StageStatus);
+        RunUntil(() => stage.CurrentLine == "Last", 60);
+        Assert.Null(GameObject.Find("Slime_Defender"));
+        Assert.NotNull(GameObject.Find("Slime_Archer"));
+        RunUntil(() => stage.StageStatus == "Failed", 60);
+        Result(stage, 20);
+        Assert.True(GameObject.Find("Mission_Completed").transform.Find("Lose_Mark").gameObject.activeSelf);
+        Assert.Equal(0, ObscuredPrefs.GetInt("Clear_Max_Stage"));
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S9_SlimesTakeHurtAndDieAndAWipedPartyLosesTheStage()
+    {
+        Stage_Cntr stage = Fighting();
+        Slime_Class gunner = GameObject.Find("Slime_Gunner").GetComponent<Slime_Class>();
+        gunner.HP_Max = gunner.HP = 100;     // the prefab's base HP (blank on the placeholder)
+        gunner.Hurt(30);
+        Assert.Equal(70f, gunner.HP, 0);
+        Assert.Equal("30", Shown("Slime_Damage_Value"));
+        gunner.Hurt(100);
+        Game.Run(0.1f);
+        Assert.Null(GameObject.Find("Slime_Gunner"));
+        Assert.Equal("Doing", stage.StageStatus);
+
+        GameObject.Find("Slime_Sniper").SendMessage("Hurt", 1000f);
+        Game.Run(0.5f);
+        Assert.Equal("Failed", stage.StageStatus);
+        Result(stage, 20);
+        Assert.True(GameObject.Find("Mission_Completed").transform.Find("Lose_Mark").gameObject.activeSelf);
         Assert.Empty(Engine.ScriptErrors);
     }
 }
