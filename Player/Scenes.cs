@@ -72,6 +72,7 @@ public static class Scenes
         Put("Manager/Clip_Manager", typeof(Clip_Manager_Cntr));
         Put("Manager/Vibrate_Manager", typeof(Vibrate_Manager_Cntr));
         Put("Manager/Common_Manager", typeof(Common_Manager_Cntr));
+        Put("Manager/GPGS", typeof(GPGS));             // its Start lights the pause menu's Google buttons before Stage_Cntr's Start hides the menu
         Put("Manager/Stage_Manager", typeof(Stage_Cntr));
         Put("Manager/Wave_Manager", typeof(Wave_Manager_Cntr));
         Put("Manager/Enemy_Manager", typeof(Enemy_Manager_Cntr));
@@ -92,9 +93,11 @@ public static class Scenes
         Put("Manager/Tuto_Manager", typeof(Tuto_Manager_Cntr));
         Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
         Put("Manager/AdMob_Manager", typeof(AdMob_Manager_Cntr));
-        Put("Manager/GPGS", typeof(GPGS));
         Put("Party_Manager", typeof(Party_Cntr));
         Put("Menu_Canvas/Chat_Princess", typeof(Chat_Cntr));
+        Put("Menu_Canvas/Pause_Chat", typeof(Chat_Cntr));       // the pause menu's princess: Stage_Cntr tells it to Hide
+        // the pause menu is found by name (Stage_Cntr) and under Menu_Canvas (Lang_Manager): one object at its path
+        Put("Menu_Canvas/Screen_Puase_Menu/Button_Master_Audio");
         Put("Wall_Game/Wall_First_Line", typeof(Enemy_Wall_Cntr));
         Put("Wall_Game/Wall_Second_Line", typeof(Enemy_Wall_Cntr));
         Put("Wall_Game/Wall_Last_Line", typeof(Enemy_Wall_Cntr));

@@ -275,4 +275,204 @@ public class StageTests
         Assert.True(GameObject.Find("Mission_Completed").transform.Find("Lose_Mark").gameObject.activeSelf);
         Assert.Empty(Engine.ScriptErrors);
     }
+
+    static void Tap(string path, string method, object arg = null)
+    {
+        if (arg == null) GameObject.Find(path).SendMessage(method);
+        else GameObject.Find(path).SendMessage(method, arg);
+    }
+
+    static void Key(KeyCode key) { Input.Tap(key); Game.Run(Program.FrameStep); }
+
+    [Fact]
+    public void S10_EscapePausesAndResumesAndThePauseMenuKeepsTheSettings()
+    {
+        Stage_Cntr stage = Fighting();
+        Key(KeyCode.Escape);
+        Game.Run(1);
+        Assert.True(Time.timeScale < 0.1f);
+        Assert.True(GameObject.Find("Screen_Puase_Menu").activeSelf);
+        Assert.False(Engine.Lookup("Main_Canvas").activeSelf);
+        float wave = stage.Wave_Time;
+        Game.Run(1);
+        Assert.Equal(wave, stage.Wave_Time, 2);
+
+        Tap("Stage_Manager", "VibrateOnOff");
+        Assert.Equal("N", ObscuredPrefs.GetString("Vibrate_YN"));
+        Assert.Equal("Vibrate_Off", GameObject.Find("Button_Vibrate").GetComponent<Image>().sprite.name);
+        Slider volume = GameObject.Find("Slider_Audio_Volume").GetComponent<Slider>();
+        volume.value = 0.4f;
+        Tap("Stage_Manager", "AudioVolumeSetting");
+        Assert.Equal(0.4f, ObscuredPrefs.GetFloat("Audio_Volume"));
+        Assert.Equal(0.4f, AudioListener.volume);
+        Tap("Stage_Manager", "MasterAudioOnOff");
+        Assert.Equal("OFF", ObscuredPrefs.GetString("Master_Audio_OnOff"));
+        Assert.Equal(0f, AudioListener.volume);
+        Assert.Equal("Master_Audio_Off", GameObject.Find("Button_Master_Audio").GetComponent<Image>().sprite.name);
+        Tap("Stage_Manager", "MasterAudioOnOff");
+        Assert.Equal(0.4f, volume.value);
+        Assert.Equal(0.4f, AudioListener.volume);
+        Tap("Stage_Manager", "NextMusic");
+        Tap("Stage_Manager", "PrevMusic");
+        Assert.Equal(0, ObscuredPrefs.GetInt("Selected_Music_Track_No"));     // the one placeholder track
+        Assert.StartsWith(Get<Lang_Manager>("Lang_Manager").GetText("system_text_6") + " - ", GameObject.Find("Text_Music_Name").GetComponent<Text>().text);
+        GameObject.Find("Toggle_Effect").GetComponent<Toggle>().isOn = true;
+        Tap("Stage_Manager", "EffectLevelChange", true);
+        GameObject.Find("Toggle_Vibe").GetComponent<Toggle>().isOn = true;
+        Tap("Stage_Manager", "VibeLevelChange", true);
+        Assert.Equal(1, ObscuredPrefs.GetInt("EffectDown"));
+        Assert.Equal(1, ObscuredPrefs.GetInt("BiveDown"));
+
+        Key(KeyCode.Escape);
+        Game.Run(3);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(Engine.Lookup("Screen_Puase_Menu").activeSelf);
+        Assert.Equal("N", stage.Guide_Doing_YN);
+
+        // the button guide and a class's first guide hold the game until Escape
+        Tap("Stage_Manager", "ButtonGuidePause");
+        Assert.True(GameObject.Find("Button_Guide_Window").activeSelf);
+        Assert.True(Time.timeScale < 0.1f);
+        Key(KeyCode.Escape);
+        Game.Run(3);
+        Assert.False(Engine.Lookup("Button_Guide_Window").activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Tap("Stage_Manager", "ClassGuidePause", "Sniper");
+        Assert.True(GameObject.Find("Class_Guide").activeSelf);
+        Lang_Manager lang = Get<Lang_Manager>("Lang_Manager");
+        Assert.Equal(lang.GetText("slime_info_51"), GameObject.Find("Text_Class_Guide").GetComponent<Text>().text);
+        Assert.True(Time.timeScale < 0.1f);
+        Key(KeyCode.Escape);
+        Game.Run(3);
+        Assert.False(Engine.Lookup("Class_Guide").activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S11_FromTheResultTheNextStageRestartPositionAndMenuAndTheAdDiamondWindow()
+    {
+        Stage_Cntr stage = Fighting();
+        Tap("Stage_Manager", "ShowADRewardWindow");
+        Assert.True(GameObject.Find("Reward_Info").activeSelf);
+        Tap("Stage_Manager", "ShowADForDiamond");                      // ads off: the diamond is given at once
+        Assert.Equal(1, ObscuredPrefs.GetInt("Gem_Count"));
+        Assert.False(Engine.Lookup("Reward_Info").activeSelf);
+        Assert.Equal(Get<Lang_Manager>("Lang_Manager").GetText("new_195"), Engine.Lookup("Chat_Princess/Text").GetComponent<Text>().text);
+
+        Tap("Stage_Manager", "NextStage");
+        Game.Run(0.2f);
+        Assert.Equal("Stage_1", Engine.SceneName);
+        Assert.Equal(2, ObscuredPrefs.GetInt("Selected_Stage"));
+        Game.Run(1);
+        Assert.Equal("2", GameObject.Find("Stage_Text").GetComponent<Text>().text);
+        Tap("Stage_Manager", "Restart");
+        Game.Run(1);
+        Assert.Equal(2, ObscuredPrefs.GetInt("Selected_Stage"));
+        Assert.Equal("Y", ObscuredPrefs.GetString("ReStarted_YN"));
+        Tap("Stage_Manager", "PositionScreenLoad");
+        Game.Run(1);
+        Assert.Equal("Position_1", Engine.SceneName);
+        Assert.Equal(3, ObscuredPrefs.GetInt("Selected_Stage"));
+        Assert.Equal("N", ObscuredPrefs.GetString("GotoPosition_YN"));
+
+        Battle(3);
+        Tap("Stage_Manager", "gotoPosition");
+        Game.Run(0.2f);
+        Assert.Equal("Position_1", Engine.SceneName);
+        Battle(3);
+        Tap("Stage_Manager", "gotoMenu");
+        Game.Run(0.2f);
+        Assert.Equal("Title_1", Engine.SceneName);
+
+        // a relay restart costs medals and a gem: without them the princess refuses
+        Battle(3, "Relay");
+        Tap("Stage_Manager", "Restart");
+        Game.Run(0.2f);
+        Assert.Equal(Get<Lang_Manager>("Lang_Manager").GetText("princess_chat_12"), Engine.Lookup("Chat_Princess/Text").GetComponent<Text>().text);
+        Tap("Stage_Manager", "NextStage");
+        Game.Run(0.2f);
+        Assert.Equal(3, ObscuredPrefs.GetInt("Selected_Stage"));
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S12_TheTutorialStepsItsChaptersWithItsEnemyAndEndsInPosition()
+    {
+        Game.Fresh();
+        Game.Load("Title_1");
+        Tap("Device_Manager", "GameStart");
+        Game.Run(1);
+        Assert.Equal("Stage_1", Engine.SceneName);
+        Text tuto = GameObject.Find("Text_Tuto").GetComponent<Text>();
+        Lang_Manager lang = Get<Lang_Manager>("Lang_Manager");
+        Assert.Equal(lang.GetText("tuto_chat_1"), tuto.text);
+        Assert.False(Engine.Lookup("Button_Tuto_Left").activeSelf);
+
+        for (int i = 0; i < 5; i++) Tap("Tuto_Manager", "NextChapter");
+        GameObject enemy = GameObject.Find("Tuto_Enemy");
+        Assert.NotNull(enemy);
+        Enemy_Class body = enemy.transform.Find("Enemy").GetComponent<Enemy_Class>();
+        Assert.Equal(1000000000f, body.HP);
+        Assert.Equal(0f, body.damage);
+        Assert.Equal(1f, GameObject.Find("Slime_Gunner").transform.Find("Gun").GetComponent<Gun_Cntr>().Damge);
+        Tap("Tuto_Manager", "PrevChapter");
+        Assert.Equal(lang.GetText("tuto_chat_9"), tuto.text);
+        Tap("Tuto_Manager", "NextChapter");
+        Assert.Same(enemy, GameObject.Find("Tuto_Enemy"));          // called once
+
+        for (int i = 5; i < 12; i++) Tap("Tuto_Manager", "NextChapter");
+        Assert.Equal(lang.GetText("tuto_chat_25"), tuto.text);
+        Assert.Equal(6f, body.MoveSpeed);
+        Assert.False(Engine.Lookup("Button_Tuto_Right").activeSelf);
+        // the tutorial enemy breaks the first line (its trigger; the placeholder enemy does not walk)
+        GameObject.Find("Wall_First_Line").GetComponent<Enemy_Wall_Cntr>().LineBreak("First");
+        Game.Run(0.5f);
+        Assert.Equal(lang.GetText("tuto_chat_27"), tuto.text);
+        Assert.Equal(0f, body.MoveSpeed);
+
+        for (int i = 13; i < 20; i++) Tap("Tuto_Manager", "NextChapter");
+        Game.Run(1);
+        Assert.Equal("Position_1", Engine.SceneName);
+        Assert.Equal("N", ObscuredPrefs.GetString("Tuto_Doing_YN"));
+        Assert.Empty(Engine.ScriptErrors);
+    }
+
+    [Fact]
+    public void S13_TheCameraFollowsTheChosenSlimeZoomsAndShakes()
+    {
+        Stage_Cntr stage = Fighting();
+        Camera_Cntr camera = Get<Camera_Cntr>("Main_Camera");
+        Camera cam = Get<Camera>("Main_Camera");
+        Game.Run(1);
+        GameObject gunner = GameObject.Find("Slime_Gunner");
+        Assert.Same(gunner, camera.Camera_Slime);
+        Assert.Equal(gunner.transform.Find("Slime_Default").position.x + 5, camera.transform.position.x, 1);
+
+        Tap("Party_Manager", "TagSlime");                              // the other slime of the line
+        Game.Run(2);
+        GameObject sniper = GameObject.Find("Slime_Sniper");
+        Assert.Same(sniper, camera.Camera_Slime);
+        Assert.Equal(sniper.transform.Find("Slime_Default").position.x + 5, camera.transform.position.x, 1);
+
+        Tap("Stage_Manager", "Camera_Zoom", 9f);
+        Game.Run(0.5f);
+        Assert.Equal(9f, cam.orthographicSize, 2);
+        Assert.Equal(9f, camera.CameraZoomSize);
+
+        Vector3 before = GameObject.Find("Back_Building_2").transform.position;
+        var shake = new Hashtable { { "time", 0.5f }, { "power", 1f }, { "CameraShake_YN", "Y" } };
+        Tap("Main_Camera", "ShakeCameraAmount", shake);
+        Assert.Equal("N", camera.PositionToParty_YN);
+        Game.Run(0.2f);
+        Assert.NotEqual(before, GameObject.Find("Back_Building_2").transform.position);
+        Game.Run(1);
+        Assert.Equal("Y", camera.PositionToParty_YN);
+        Assert.Equal(before.y, GameObject.Find("Back_Building_2").transform.position.y, 3);
+
+        ObscuredPrefs.SetInt("BiveDown", 1);                            // "vibration down" also stills the shake
+        Tap("Main_Camera", "ShakeCameraAmount", shake);
+        Assert.Equal("Y", camera.PositionToParty_YN);
+        Assert.Empty(Engine.ScriptErrors);
+    }
 }
