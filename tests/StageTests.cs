@@ -475,4 +475,66 @@ public class StageTests
         Assert.Equal("Y", camera.PositionToParty_YN);
         Assert.Empty(Engine.ScriptErrors);
     }
+
+    [Fact]
+    public void S2_EnemiesWalkJumpRushShootAndCarryShields()
+    {
+        Stage_Cntr stage = Fighting();
+        // the prefab's walking script and numbers (blank on the placeholder), set on its asset as setup
+        GameObject prefab = (GameObject)Resources.Load("Prefab/Enemys/Enemy_23");
+        Enemy_Ground walker = prefab.transform.Find("Enemy").gameObject.AddComponent<Enemy_Ground>();
+        walker.Enemy_Type = "Ground";
+        walker.JumpDelayStart = walker.JumpDelayEnd = 1;
+        walker.JumpHeight = 5;
+
+        Tap("Enemy_Manager", "CallEnemy", new Hashtable { { "Type", 23 }, { "StartPoint", 1 }, { "Level", 4 }, { "Scale", 1f } });
+        GameObject enemy = GameObject.Find("Enemy_23");
+        Enemy_Ground body = enemy.transform.Find("Enemy").GetComponent<Enemy_Ground>();
+        Assert.Equal(21, body.gameObject.layer);
+        Assert.Equal(1.5f, body.MoveSpeed);                      // stages below 21 walk at 1.5
+        float x = body.transform.position.x;
+        RunUntil(() => body.Enemy_Status == "Jump", 5);
+        Assert.Equal("Jump", body.Enemy_Status);
+        Assert.True(body.GetComponent<Rigidbody2D>().velocity.y > 0);
+        Game.Run(1);
+        Assert.InRange(x - body.transform.position.x, 1.5f, 6f);
+
+        // its shield has the enemy's HP and breaks under more
+        Enemy_Shield_Cntr shield = enemy.transform.Find("Enemy_Shield").GetComponent<Enemy_Shield_Cntr>();
+        Assert.Equal(body.HP, shield.HP);
+        shield.Hurt(body.HP + 1);
+        Assert.False(shield.gameObject.activeSelf);
+
+        // a slime in reach: the rush throws the enemy at it, the gun shoots it
+        GameObject slime = GameObject.Find("Slime_Gunner");
+        slime.GetComponent<Slime_Class>().HP_Max = slime.GetComponent<Slime_Class>().HP = 100;
+        GameObject skin = slime.transform.Find("Slime_Default").gameObject;
+        skin.tag = "Slime_Default";                                  // the prefab's tag and layer
+        skin.layer = 8;
+        Collider2D touch = skin.GetComponent<Collider2D>();
+        Enemy_Rush_Cntr rush = enemy.transform.Find("Rush").gameObject.AddComponent<Enemy_Rush_Cntr>();
+        rush.RushForce = new Vector3(-3, 0, 0);
+        Game.Run(1.1f);
+        body.Enemy_Status = "Idle";
+        x = body.transform.position.x;
+        rush.OnTriggerEnter2D(touch);
+        Assert.Equal("Action", body.Enemy_Status);
+        Game.Run(0.6f);
+        Assert.InRange(x - body.transform.position.x, 3f, 5f);
+
+        Enemy_Gun_Cntr gun = enemy.transform.Find("Gun").gameObject.AddComponent<Enemy_Gun_Cntr>();
+        gun.Bullet_Type = "Line";
+        gun.GetComponent<CircleCollider2D>().radius = 1000;
+        body.damage = 20;
+        body.ShotDelay = 0.05f;
+        Rigidbody2D fall = skin.GetComponent<Rigidbody2D>();         // no ground here: hold the slime beside the enemy
+        fall.isKinematic = true;
+        fall.velocity = Vector2.zero;
+        skin.transform.position = body.transform.position + new Vector3(-3, 0, 0);
+        gun.OnTriggerStay2D(touch);
+        Game.Run(0.1f);
+        Assert.Equal("10", Shown("Slime_Damage_Value"));
+        Assert.InRange(slime.GetComponent<Slime_Class>().HP, 89f, 91f);
+        Assert.Empty(Engine.ScriptErrors);
+    }
 }
