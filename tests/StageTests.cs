@@ -157,6 +157,8 @@ public class StageTests
         int shown = int.Parse(Shown("Normal_Damage_Value"));
         Assert.True(shown >= 5 && shown <= 10 || shown >= 15 && shown <= 20);
 
+        Game.Run(3);                                                    // no hit for more than ComboDelay: the combo ends
+        Assert.False(Engine.Lookup("Combo_Count").GetComponent<Text>().enabled);
         enemy.Hurt(100000);
         Assert.False(enemy.gameObject.activeInHierarchy);
         Assert.Equal(1, ObscuredPrefs.GetInt("Kill_Slime_Count"));
@@ -226,6 +228,9 @@ public class StageTests
         Assert.Equal(Common.ChangeToMoney(Data_Manager_Cntr.StageMedalAmount), result.transform.Find("Result_MedalAndExp/Text_Medal").GetComponent<Text>().text);
         Assert.True(Data_Manager_Cntr.StageMedalAmount >= 1000);
         Assert.True(result.transform.Find("Next").gameObject.activeSelf);
+        // the boss's drop (a weapon, a relic or a diamond by chance at stage 25) is shown with the result
+        Assert.Equal(Data_Manager_Cntr.StageGetItem != "", result.transform.Find("Result_MedalAndExp/Icon_Item").gameObject.activeSelf);
+        Assert.Equal(Data_Manager_Cntr.StageGetRelics != 0, result.transform.Find("Result_MedalAndExp/Icon_Relics").gameObject.activeSelf);
         Assert.Empty(Engine.ScriptErrors);
     }
 
