@@ -98,6 +98,8 @@ public static class Scenes
     {
         // the party's slimes are made by Stage_Cntr.SetParty, not held by the scene
         foreach (string c in Classes) Engine.Absent("Slime_" + c);
+        // nor the tutorial's enemy: Tuto_Manager_Cntr calls it in through Enemy_Manager_Cntr
+        Engine.Absent("Tuto_Enemy");
         Put("Main_Camera", typeof(Camera), typeof(Camera_Cntr)).tag = "MainCamera";
         Put("Manager/Lang_Manager", typeof(Lang_Manager));
         Put("Manager/Device_Manager", typeof(Device_Manager));
@@ -106,6 +108,7 @@ public static class Scenes
         Put("Manager/Clip_Manager", typeof(Clip_Manager_Cntr));
         Put("Manager/Vibrate_Manager", typeof(Vibrate_Manager_Cntr));
         Put("Manager/Common_Manager", typeof(Common_Manager_Cntr));
+        Put("Manager/GPGS", typeof(GPGS));             // its Start lights the pause menu's Google buttons before Stage_Cntr's Start hides the menu
         Put("Manager/Stage_Manager", typeof(Stage_Cntr));
         Put("Manager/Wave_Manager", typeof(Wave_Manager_Cntr));
         Put("Manager/Enemy_Manager", typeof(Enemy_Manager_Cntr));
@@ -113,7 +116,8 @@ public static class Scenes
         Put("Manager/Boss_Manager", typeof(Boss_Manager_Cntr));
         Put("Manager/NPC_Manager", typeof(NPC_Manager_Cntr));
         Put("Manager/Ani_Manager", typeof(Ani_Manager_Cntr));
-        Put("Manager/Blood_Manager", typeof(Blood_Cntr));
+        // no placeholder: Camera_Cntr falls back to it when the party is gone and asks it for a Slime_Default it holds not
+        new GameObject("Blood_Manager", typeof(Blood_Cntr)).transform.SetParent(Put("Manager").transform, false);
         Put("Manager/Missile_Manager", typeof(Missile_Manager_Cntr));
         Put("Manager/Bullet_Manager", typeof(Bullet_Manager_Cntr));
         Put("Manager/BulletLine_Manager", typeof(BulletLineManager_Cntr));
@@ -125,9 +129,11 @@ public static class Scenes
         Put("Manager/Tuto_Manager", typeof(Tuto_Manager_Cntr));
         Put("Manager/Server_Manager", typeof(Server_Manager_Cntr));
         Put("Manager/AdMob_Manager", typeof(AdMob_Manager_Cntr));
-        Put("Manager/GPGS", typeof(GPGS));
         Put("Party_Manager", typeof(Party_Cntr));
         Put("Menu_Canvas/Chat_Princess", typeof(Chat_Cntr));
+        Put("Menu_Canvas/Pause_Chat", typeof(Chat_Cntr));       // the pause menu's princess: Stage_Cntr tells it to Hide
+        // the pause menu is found by name (Stage_Cntr) and under Menu_Canvas (Lang_Manager): one object at its path
+        Put("Menu_Canvas/Screen_Puase_Menu/Button_Master_Audio");
         Put("Wall_Game/Wall_First_Line", typeof(Enemy_Wall_Cntr));
         Put("Wall_Game/Wall_Second_Line", typeof(Enemy_Wall_Cntr));
         Put("Wall_Game/Wall_Last_Line", typeof(Enemy_Wall_Cntr));
