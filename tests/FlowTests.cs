@@ -47,12 +47,7 @@ public class FlowTests
     [Fact]
     public void FromTheTitleThroughPositionABattleStartsItsWaves()
     {
-        Game.Fresh();
-        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
-        Game.Load("Title_1");
-        GameObject.Find("Device_Manager").SendMessage("GameStart");
-        Game.Run(1);
-        Assert.Equal("Position_1", Engine.SceneName);
+        Game.Lobby();
         GameObject.Find("Defence_Position_Manager").SendMessage("Battle");
         Game.Run(1);
         Assert.Equal("Stage_1", Engine.SceneName);

@@ -22,16 +22,9 @@ public class ServerTests
         return GameServerHost.Start(new GameServerOptions { Port = port, Coupons = coupons, Log = null });
     }
 
-    static void Tap(string path, string method, object arg = null)
-    {
-        if (arg == null) GameObject.Find(path).SendMessage(method);
-        else GameObject.Find(path).SendMessage(method, arg);
-        Game.Run(0.2f);
-    }
+    static void Tap(string path, string method, object arg = null) { Game.Tap(path, method, arg); Game.Run(0.2f); }
 
     static void Type(string path, string text) { GameObject.Find(path).GetComponent<InputField>().text = text; }
-
-    static string Saying() { return GameObject.Find("Chat_Princess").transform.Find("Text").GetComponent<Text>().text; }
 
     [Fact]
     public void GoogleSignInOnTheTitleAndSignOut()

@@ -10,25 +10,14 @@ public class ShopTests
     // a player past the tutorial, from the title start to Position_1's shop screen
     static void ToShop()
     {
-        Game.Fresh();
-        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
-        Game.Load("Title_1");
-        GameObject.Find("Device_Manager").SendMessage("GameStart");
-        Game.Run(1);
-        Assert.Equal("Position_1", Engine.SceneName);
-        Tap("Defence_Position_Manager", "ScreenChange", "Shop");
+        Game.Lobby();
+        Game.Tap("Defence_Position_Manager", "ScreenChange", "Shop");
         Game.Run(0.5f);
         Engine.ScriptErrors.Clear();   // from here on, the job's own path
     }
 
-    static void Tap(string name, string method, object arg = null)
-    {
-        if (arg == null) GameObject.Find(name).SendMessage(method);
-        else GameObject.Find(name).SendMessage(method, arg);
-    }
 
     static Transform Content { get { return Engine.Lookup("Shop/Viewport/Content").transform; } }
-    static string Said { get { return GameObject.Find("Chat_Princess").transform.Find("Text").GetComponent<Text>().text; } }
     static string[] Shelves { get { return new[] { "Medal", "God", "Buff", "Etc", "Package" }.Where(s => Content.Find("Scroll_View_Shop_" + s).gameObject.activeSelf).ToArray(); } }
     static int GodsOwned { get { return Enumerable.Range(1, 44).Count(i => ObscuredPrefs.GetString("God_" + i + "_YN") == "Y"); } }
 
@@ -40,19 +29,19 @@ public class ShopTests
 
         ObscuredPrefs.SetInt("Medal_Count", 1234567);
         ObscuredPrefs.SetInt("Gem_Count", 42);
-        Tap("Shop_Manager", "ShopTab", "Medal");
+        Game.Tap("Shop_Manager", "ShopTab", "Medal");
         Assert.Equal(new[] { "Medal" }, Shelves);
         Assert.Equal("1,234,567", Content.Find("Have").Find("Text_Have_Medal_Medal_Shop").GetComponent<Text>().text);
         Assert.Equal("42", Content.Find("Have").Find("Text_Have_Gem_Medal_Shop").GetComponent<Text>().text);
 
         // this build is the paid one (Free "N"): the Etc shelf shows no-ad as bought
-        Tap("Shop_Manager", "ShopTab", "Etc");
+        Game.Tap("Shop_Manager", "ShopTab", "Etc");
         Assert.Equal(new[] { "Etc" }, Shelves);
         Transform noAd = Content.Find("Scroll_View_Shop_Etc").Find("Viewport").Find("Content").Find("No_Ad");
         Assert.False(noAd.Find("No_Ad_Button").gameObject.activeSelf);
         Assert.Equal("Purchased", noAd.Find("No_Ad_Text_Desc").GetComponent<Text>().text);
 
-        Tap("Shop_Manager", "ShopTab", "God");
+        Game.Tap("Shop_Manager", "ShopTab", "God");
         Assert.Equal(new[] { "God" }, Shelves);
         Assert.Empty(Engine.ScriptErrors);
     }
@@ -62,10 +51,10 @@ public class ShopTests
     {
         ToShop();
         ObscuredPrefs.SetInt("Cheat_Time", 300);
-        Tap("Shop_Manager", "ShopTab", "Medal");
-        Tap("Shop_Manager", "ShopTab", "God");
+        Game.Tap("Shop_Manager", "ShopTab", "Medal");
+        Game.Tap("Shop_Manager", "ShopTab", "God");
         Assert.Equal(new[] { "Medal" }, Shelves);
-        Assert.StartsWith("Cheating was found", Said);
+        Assert.StartsWith("Cheating was found", Game.Said());
     }
 
     [Fact]
@@ -74,20 +63,20 @@ public class ShopTests
         ToShop();
         ObscuredPrefs.SetInt("Gem_Count", 18);
         int owned = GodsOwned;
-        Tap("Shop_Manager", "BuyGod_Credit_Before");
+        Game.Tap("Shop_Manager", "BuyGod_Credit_Before");
         Assert.Equal(new[] { "God" }, Shelves);
 
-        Tap("Shop_Manager", "BuyGod_Credit_After", "Normal");
+        Game.Tap("Shop_Manager", "BuyGod_Credit_After", "Normal");
         Game.Run(0.5f);
         Assert.Equal(owned + 1, GodsOwned);
         Assert.Equal(8, ObscuredPrefs.GetInt("Gem_Count"));
-        Assert.StartsWith("A new god joined us: ", Said);
+        Assert.StartsWith("A new god joined us: ", Game.Said());
         Transform front = Content.Find("Scroll_View_Shop_God").Find("God_Card_Front");
         Assert.True(front.gameObject.activeSelf);
         Assert.NotEqual("", front.Find("Text_God_Eng").GetComponent<Text>().text);
 
         // the next one from the card's "continue" costs 8
-        Tap("Shop_Manager", "BuyGod_Credit_After", "Continue");
+        Game.Tap("Shop_Manager", "BuyGod_Credit_After", "Continue");
         Assert.Equal(owned + 2, GodsOwned);
         Assert.Equal(0, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.Empty(Engine.ScriptErrors);
@@ -99,13 +88,13 @@ public class ShopTests
         ToShop();
         ObscuredPrefs.SetInt("Gem_Count", 9);
         int owned = GodsOwned;
-        Tap("Shop_Manager", "BuyGod_Credit_After", "Normal");
-        Assert.Equal("Not enough diamonds...", Said);
+        Game.Tap("Shop_Manager", "BuyGod_Credit_After", "Normal");
+        Assert.Equal("Not enough diamonds...", Game.Said());
         Assert.Equal(owned, GodsOwned);
         Assert.Equal(9, ObscuredPrefs.GetInt("Gem_Count"));
 
         ObscuredPrefs.SetInt("Gem_Count", 7);
-        Tap("Shop_Manager", "BuyGod_Credit_After", "Continue");
+        Game.Tap("Shop_Manager", "BuyGod_Credit_After", "Continue");
         Assert.Equal(owned, GodsOwned);
         Assert.Equal(7, ObscuredPrefs.GetInt("Gem_Count"));
     }
@@ -117,23 +106,23 @@ public class ShopTests
         // the shelf's row of that buff, as the scene held it
         Transform row = Content.Find("Scroll_View_Shop_Buff").Find("Viewport").Find("Content").Find("Buff_Medal");
         ObscuredPrefs.SetInt("Gem_Count", 60);
-        for (int i = 0; i < Data_Manager_Cntr.Max_Buff_Level; i++) Tap("Shop_Manager", "BuyBuff", "Buff_Medal");
+        for (int i = 0; i < Data_Manager_Cntr.Max_Buff_Level; i++) Game.Tap("Shop_Manager", "BuyBuff", "Buff_Medal");
         Assert.Equal(Data_Manager_Cntr.Max_Buff_Level, ObscuredPrefs.GetInt("Buff_Medal"));
         Assert.Equal(60 - 55, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.Equal("LV MAX", row.Find("Text_Buff_Level").GetComponent<Text>().text);
         Assert.Equal("Medal Gain +100%", row.Find("Text_Buff_Percent").GetComponent<Text>().text);
 
-        Tap("Shop_Manager", "BuyBuff", "Buff_Medal");
-        Assert.Equal("This buff is already at max level.", Said);
+        Game.Tap("Shop_Manager", "BuyBuff", "Buff_Medal");
+        Assert.Equal("This buff is already at max level.", Game.Said());
         Assert.Equal(10, ObscuredPrefs.GetInt("Buff_Medal"));
         Assert.Equal(5, ObscuredPrefs.GetInt("Gem_Count"));
 
         // the unlimited kind has no cap, only the price (level + 1 gems)
-        Tap("Shop_Manager", "BuyBuffUnlimit", "Buff_Medal");
-        Assert.Equal("Not enough diamonds...", Said);
+        Game.Tap("Shop_Manager", "BuyBuffUnlimit", "Buff_Medal");
+        Assert.Equal("Not enough diamonds...", Game.Said());
         Assert.Equal(10, ObscuredPrefs.GetInt("Buff_Medal"));
         ObscuredPrefs.SetInt("Gem_Count", 11);
-        Tap("Shop_Manager", "BuyBuffUnlimit", "Buff_Medal");
+        Game.Tap("Shop_Manager", "BuyBuffUnlimit", "Buff_Medal");
         Assert.Equal(11, ObscuredPrefs.GetInt("Buff_Medal"));
         Assert.Equal(0, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.Empty(Engine.ScriptErrors);
@@ -145,8 +134,8 @@ public class ShopTests
         ToShop();
         ObscuredPrefs.SetInt("Buff_Item", 3);
         ObscuredPrefs.SetInt("Gem_Count", 3);
-        Tap("Shop_Manager", "BuyBuff", "Buff_Item");
-        Assert.Equal("Not enough diamonds...", Said);
+        Game.Tap("Shop_Manager", "BuyBuff", "Buff_Item");
+        Assert.Equal("Not enough diamonds...", Game.Said());
         Assert.Equal(3, ObscuredPrefs.GetInt("Buff_Item"));
         Assert.Equal(3, ObscuredPrefs.GetInt("Gem_Count"));
     }
@@ -156,12 +145,12 @@ public class ShopTests
     {
         ToShop();
         Application.OpenedURLs.Clear();
-        Tap("Shop_Manager", "AppInstallReward", "com.example.avoiddung");
+        Game.Tap("Shop_Manager", "AppInstallReward", "com.example.avoiddung");
         Assert.Equal(new[] { "https://play.google.com/store/apps/details?id=com.example.avoiddung" }, Application.OpenedURLs);
         Assert.Equal(0, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.Equal("", ObscuredPrefs.GetString("avoiddung"));
 
-        Tap("Shop_Manager", "CloseInstallWindow");
+        Game.Tap("Shop_Manager", "CloseInstallWindow");
         Assert.False(GameObject.Find("Front_Canvas").transform.Find("Install_Info").gameObject.activeSelf);
         Assert.Empty(Engine.ScriptErrors);
     }
@@ -193,7 +182,7 @@ public class ShopTests
         Assert.Equal(1500000, ObscuredPrefs.GetInt("Medal_Count"));
         Assert.Equal(60, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.Equal("", ObscuredPrefs.GetString("Buying_Product"));
-        Assert.Equal("Thank you for your purchase!", Said);
+        Assert.Equal("Thank you for your purchase!", Game.Said());
         Transform row = Content.Find("Scroll_View_Shop_Package").Find("Viewport").Find("Content").Find("Gunner_Package");
         Assert.False(row.Find("Button").gameObject.activeSelf);
         Assert.Equal("Purchased", row.Find("Text_Desc").GetComponent<Text>().text);
@@ -206,18 +195,18 @@ public class ShopTests
     {
         ToShop();
         Data_Manager_Cntr.StageMedalAmount = 500;   // the medals of the last stage played
-        try { Tap("Server_Manager", "ShowAdForAdMedal"); }
+        try { Game.Tap("Server_Manager", "ShowAdForAdMedal"); }
         finally { Data_Manager_Cntr.StageMedalAmount = 0; }
         Assert.Equal(2000, ObscuredPrefs.GetInt("Medal_Count"));
-        Assert.Equal("You got your reward!", Said);
+        Assert.Equal("You got your reward!", Game.Said());
         Assert.Null(GameObject.Find("Icon_Medal_AD"));
 
-        Tap("Common_Manager", "BuyAdBuff");
+        Game.Tap("Common_Manager", "BuyAdBuff");
         Assert.Equal(86400000, ObscuredPrefs.GetInt("Ad_Medal_Buff_Time"));
         Assert.Equal(3, ObscuredPrefs.GetInt("Ad_Medal_Buff_Power"));
-        Assert.Equal("Medals x3 boost is on!", Said);
+        Assert.Equal("Medals x3 boost is on!", Game.Said());
 
-        Tap("Server_Manager", "CloseRewardWindow");
+        Game.Tap("Server_Manager", "CloseRewardWindow");
         Assert.False(GameObject.Find("Front_Canvas").transform.Find("Reward_Info").gameObject.activeSelf);
         Assert.Null(GameObject.Find("AdMob_Manager").GetComponent<AdMob_Manager_Cntr>().rewardedAd_Diamond);
         Assert.Empty(Engine.ScriptErrors);

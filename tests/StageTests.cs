@@ -281,11 +281,6 @@ public class StageTests
         Assert.Empty(Engine.ScriptErrors);
     }
 
-    static void Tap(string path, string method, object arg = null)
-    {
-        if (arg == null) GameObject.Find(path).SendMessage(method);
-        else GameObject.Find(path).SendMessage(method, arg);
-    }
 
     static void Key(KeyCode key) { Input.Tap(key); Game.Run(Program.FrameStep); }
 
@@ -302,29 +297,29 @@ public class StageTests
         Game.Run(1);
         Assert.Equal(wave, stage.Wave_Time, 2);
 
-        Tap("Stage_Manager", "VibrateOnOff");
+        Game.Tap("Stage_Manager", "VibrateOnOff");
         Assert.Equal("N", ObscuredPrefs.GetString("Vibrate_YN"));
         Assert.Equal("Vibrate_Off", GameObject.Find("Button_Vibrate").GetComponent<Image>().sprite.name);
         Slider volume = GameObject.Find("Slider_Audio_Volume").GetComponent<Slider>();
         volume.value = 0.4f;
-        Tap("Stage_Manager", "AudioVolumeSetting");
+        Game.Tap("Stage_Manager", "AudioVolumeSetting");
         Assert.Equal(0.4f, ObscuredPrefs.GetFloat("Audio_Volume"));
         Assert.Equal(0.4f, AudioListener.volume);
-        Tap("Stage_Manager", "MasterAudioOnOff");
+        Game.Tap("Stage_Manager", "MasterAudioOnOff");
         Assert.Equal("OFF", ObscuredPrefs.GetString("Master_Audio_OnOff"));
         Assert.Equal(0f, AudioListener.volume);
         Assert.Equal("Master_Audio_Off", GameObject.Find("Button_Master_Audio").GetComponent<Image>().sprite.name);
-        Tap("Stage_Manager", "MasterAudioOnOff");
+        Game.Tap("Stage_Manager", "MasterAudioOnOff");
         Assert.Equal(0.4f, volume.value);
         Assert.Equal(0.4f, AudioListener.volume);
-        Tap("Stage_Manager", "NextMusic");
-        Tap("Stage_Manager", "PrevMusic");
+        Game.Tap("Stage_Manager", "NextMusic");
+        Game.Tap("Stage_Manager", "PrevMusic");
         Assert.Equal(0, ObscuredPrefs.GetInt("Selected_Music_Track_No"));     // the one placeholder track
         Assert.StartsWith(Get<Lang_Manager>("Lang_Manager").GetText("system_text_6") + " - ", GameObject.Find("Text_Music_Name").GetComponent<Text>().text);
         GameObject.Find("Toggle_Effect").GetComponent<Toggle>().isOn = true;
-        Tap("Stage_Manager", "EffectLevelChange", true);
+        Game.Tap("Stage_Manager", "EffectLevelChange", true);
         GameObject.Find("Toggle_Vibe").GetComponent<Toggle>().isOn = true;
-        Tap("Stage_Manager", "VibeLevelChange", true);
+        Game.Tap("Stage_Manager", "VibeLevelChange", true);
         Assert.Equal(1, ObscuredPrefs.GetInt("EffectDown"));
         Assert.Equal(1, ObscuredPrefs.GetInt("BiveDown"));
 
@@ -335,14 +330,14 @@ public class StageTests
         Assert.Equal("N", stage.Guide_Doing_YN);
 
         // the button guide and a class's first guide hold the game until Escape
-        Tap("Stage_Manager", "ButtonGuidePause");
+        Game.Tap("Stage_Manager", "ButtonGuidePause");
         Assert.True(GameObject.Find("Button_Guide_Window").activeSelf);
         Assert.True(Time.timeScale < 0.1f);
         Key(KeyCode.Escape);
         Game.Run(3);
         Assert.False(Engine.Lookup("Button_Guide_Window").activeSelf);
         Assert.Equal(1f, Time.timeScale);
-        Tap("Stage_Manager", "ClassGuidePause", "Sniper");
+        Game.Tap("Stage_Manager", "ClassGuidePause", "Sniper");
         Assert.True(GameObject.Find("Class_Guide").activeSelf);
         Lang_Manager lang = Get<Lang_Manager>("Lang_Manager");
         Assert.Equal(lang.GetText("slime_info_51"), GameObject.Find("Text_Class_Guide").GetComponent<Text>().text);
@@ -358,44 +353,44 @@ public class StageTests
     public void S11_FromTheResultTheNextStageRestartPositionAndMenuAndTheAdDiamondWindow()
     {
         Stage_Cntr stage = Fighting();
-        Tap("Stage_Manager", "ShowADRewardWindow");
+        Game.Tap("Stage_Manager", "ShowADRewardWindow");
         Assert.True(GameObject.Find("Reward_Info").activeSelf);
-        Tap("Stage_Manager", "ShowADForDiamond");                      // ads off: the diamond is given at once
+        Game.Tap("Stage_Manager", "ShowADForDiamond");                      // ads off: the diamond is given at once
         Assert.Equal(1, ObscuredPrefs.GetInt("Gem_Count"));
         Assert.False(Engine.Lookup("Reward_Info").activeSelf);
         Assert.Equal(Get<Lang_Manager>("Lang_Manager").GetText("new_195"), Engine.Lookup("Chat_Princess/Text").GetComponent<Text>().text);
 
-        Tap("Stage_Manager", "NextStage");
+        Game.Tap("Stage_Manager", "NextStage");
         Game.Run(0.2f);
         Assert.Equal("Stage_1", Engine.SceneName);
         Assert.Equal(2, ObscuredPrefs.GetInt("Selected_Stage"));
         Game.Run(1);
         Assert.Equal("2", GameObject.Find("Stage_Text").GetComponent<Text>().text);
-        Tap("Stage_Manager", "Restart");
+        Game.Tap("Stage_Manager", "Restart");
         Game.Run(1);
         Assert.Equal(2, ObscuredPrefs.GetInt("Selected_Stage"));
         Assert.Equal("Y", ObscuredPrefs.GetString("ReStarted_YN"));
-        Tap("Stage_Manager", "PositionScreenLoad");
+        Game.Tap("Stage_Manager", "PositionScreenLoad");
         Game.Run(1);
         Assert.Equal("Position_1", Engine.SceneName);
         Assert.Equal(3, ObscuredPrefs.GetInt("Selected_Stage"));
         Assert.Equal("N", ObscuredPrefs.GetString("GotoPosition_YN"));
 
         Battle(3);
-        Tap("Stage_Manager", "gotoPosition");
+        Game.Tap("Stage_Manager", "gotoPosition");
         Game.Run(0.2f);
         Assert.Equal("Position_1", Engine.SceneName);
         Battle(3);
-        Tap("Stage_Manager", "gotoMenu");
+        Game.Tap("Stage_Manager", "gotoMenu");
         Game.Run(0.2f);
         Assert.Equal("Title_1", Engine.SceneName);
 
         // a relay restart costs medals and a gem: without them the princess refuses
         Battle(3, "Relay");
-        Tap("Stage_Manager", "Restart");
+        Game.Tap("Stage_Manager", "Restart");
         Game.Run(0.2f);
         Assert.Equal(Get<Lang_Manager>("Lang_Manager").GetText("princess_chat_12"), Engine.Lookup("Chat_Princess/Text").GetComponent<Text>().text);
-        Tap("Stage_Manager", "NextStage");
+        Game.Tap("Stage_Manager", "NextStage");
         Game.Run(0.2f);
         Assert.Equal(3, ObscuredPrefs.GetInt("Selected_Stage"));
         Assert.Empty(Engine.ScriptErrors);
@@ -406,7 +401,7 @@ public class StageTests
     {
         Game.Fresh();
         Game.Load("Title_1");
-        Tap("Device_Manager", "GameStart");
+        Game.Tap("Device_Manager", "GameStart");
         Game.Run(1);
         Assert.Equal("Stage_1", Engine.SceneName);
         Text tuto = GameObject.Find("Text_Tuto").GetComponent<Text>();
@@ -414,19 +409,19 @@ public class StageTests
         Assert.Equal(lang.GetText("tuto_chat_1"), tuto.text);
         Assert.False(Engine.Lookup("Button_Tuto_Left").activeSelf);
 
-        for (int i = 0; i < 5; i++) Tap("Tuto_Manager", "NextChapter");
+        for (int i = 0; i < 5; i++) Game.Tap("Tuto_Manager", "NextChapter");
         GameObject enemy = GameObject.Find("Tuto_Enemy");
         Assert.NotNull(enemy);
         Enemy_Class body = enemy.transform.Find("Enemy").GetComponent<Enemy_Class>();
         Assert.Equal(1000000000f, body.HP);
         Assert.Equal(0f, body.damage);
         Assert.Equal(1f, GameObject.Find("Slime_Gunner").transform.Find("Gun").GetComponent<Gun_Cntr>().Damge);
-        Tap("Tuto_Manager", "PrevChapter");
+        Game.Tap("Tuto_Manager", "PrevChapter");
         Assert.Equal(lang.GetText("tuto_chat_9"), tuto.text);
-        Tap("Tuto_Manager", "NextChapter");
+        Game.Tap("Tuto_Manager", "NextChapter");
         Assert.Same(enemy, GameObject.Find("Tuto_Enemy"));          // called once
 
-        for (int i = 5; i < 12; i++) Tap("Tuto_Manager", "NextChapter");
+        for (int i = 5; i < 12; i++) Game.Tap("Tuto_Manager", "NextChapter");
         Assert.Equal(lang.GetText("tuto_chat_25"), tuto.text);
         Assert.Equal(6f, body.MoveSpeed);
         Assert.False(Engine.Lookup("Button_Tuto_Right").activeSelf);
@@ -436,7 +431,7 @@ public class StageTests
         Assert.Equal(lang.GetText("tuto_chat_27"), tuto.text);
         Assert.Equal(0f, body.MoveSpeed);
 
-        for (int i = 13; i < 20; i++) Tap("Tuto_Manager", "NextChapter");
+        for (int i = 13; i < 20; i++) Game.Tap("Tuto_Manager", "NextChapter");
         Game.Run(1);
         Assert.Equal("Position_1", Engine.SceneName);
         Assert.Equal("N", ObscuredPrefs.GetString("Tuto_Doing_YN"));
@@ -454,20 +449,20 @@ public class StageTests
         Assert.Same(gunner, camera.Camera_Slime);
         Assert.Equal(gunner.transform.Find("Slime_Default").position.x + 5, camera.transform.position.x, 1);
 
-        Tap("Party_Manager", "TagSlime");                              // the other slime of the line
+        Game.Tap("Party_Manager", "TagSlime");                              // the other slime of the line
         Game.Run(2);
         GameObject sniper = GameObject.Find("Slime_Sniper");
         Assert.Same(sniper, camera.Camera_Slime);
         Assert.Equal(sniper.transform.Find("Slime_Default").position.x + 5, camera.transform.position.x, 1);
 
-        Tap("Stage_Manager", "Camera_Zoom", 9f);
+        Game.Tap("Stage_Manager", "Camera_Zoom", 9f);
         Game.Run(0.5f);
         Assert.Equal(9f, cam.orthographicSize, 2);
         Assert.Equal(9f, camera.CameraZoomSize);
 
         Vector3 before = GameObject.Find("Back_Building_2").transform.position;
         var shake = new Hashtable { { "time", 0.5f }, { "power", 1f }, { "CameraShake_YN", "Y" } };
-        Tap("Main_Camera", "ShakeCameraAmount", shake);
+        Game.Tap("Main_Camera", "ShakeCameraAmount", shake);
         Assert.Equal("N", camera.PositionToParty_YN);
         Game.Run(0.2f);
         Assert.NotEqual(before, GameObject.Find("Back_Building_2").transform.position);
@@ -476,7 +471,7 @@ public class StageTests
         Assert.Equal(before.y, GameObject.Find("Back_Building_2").transform.position.y, 3);
 
         ObscuredPrefs.SetInt("BiveDown", 1);                            // "vibration down" also stills the shake
-        Tap("Main_Camera", "ShakeCameraAmount", shake);
+        Game.Tap("Main_Camera", "ShakeCameraAmount", shake);
         Assert.Equal("Y", camera.PositionToParty_YN);
         Assert.Empty(Engine.ScriptErrors);
     }
@@ -492,7 +487,7 @@ public class StageTests
         walker.JumpDelayStart = walker.JumpDelayEnd = 1;
         walker.JumpHeight = 5;
 
-        Tap("Enemy_Manager", "CallEnemy", new Hashtable { { "Type", 23 }, { "StartPoint", 1 }, { "Level", 4 }, { "Scale", 1f } });
+        Game.Tap("Enemy_Manager", "CallEnemy", new Hashtable { { "Type", 23 }, { "StartPoint", 1 }, { "Level", 4 }, { "Scale", 1f } });
         GameObject enemy = GameObject.Find("Enemy_23");
         Enemy_Ground body = enemy.transform.Find("Enemy").GetComponent<Enemy_Ground>();
         Assert.Equal(21, body.gameObject.layer);
