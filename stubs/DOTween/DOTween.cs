@@ -22,11 +22,8 @@ namespace DG.Tweening
         internal LoopType loopType;
         internal Ease ease = Ease.OutQuad;
         internal bool playing = true, started, completed, killed, unscaled, inSequence;
-        internal TweenCallback onComplete, onStart, onUpdate, onKill;
+        internal TweenCallback onComplete, onStart, onUpdate;
 
-        public bool IsActive() { return !killed; }
-        public bool IsPlaying() { return playing && !killed && !completed; }
-        public float Duration() { return duration; }
 
         // the whole tween at time t of one loop (0..duration)
         internal abstract void Goto(float t, bool forward);
@@ -80,7 +77,6 @@ namespace DG.Tweening
                 onComplete?.Invoke();
             }
             killed = true;
-            onKill?.Invoke();
             DOTween.active.Remove(this);
         }
     }
@@ -118,11 +114,8 @@ namespace DG.Tweening
         public Sequence Append(Tween t) { lastStart = duration; return Add(duration, t); }
         public Sequence Join(Tween t) { return Add(lastStart, t); }
         public Sequence Insert(float atPosition, Tween t) { lastStart = atPosition; return Add(atPosition, t); }
-        public Sequence Prepend(Tween t) { foreach (Item i in items) i.at += t.duration; lastStart = 0f; return Add(0f, t); }
         public Sequence AppendInterval(float interval) { duration += interval; return this; }
-        public Sequence PrependInterval(float interval) { foreach (Item i in items) i.at += interval; duration += interval; return this; }
         public Sequence AppendCallback(TweenCallback callback) { items.Add(new Item { at = duration, callback = callback }); return this; }
-        public Sequence InsertCallback(float atPosition, TweenCallback callback) { items.Add(new Item { at = atPosition, callback = callback }); duration = Math.Max(duration, atPosition); return this; }
 
         internal override void Restarted() { lastTime = -1f; foreach (Item i in items) if (i.tween != null) { i.tween.completed = false; } }
 
@@ -213,13 +206,6 @@ namespace DG.Tweening
             foreach (Tween t in found) t.playing = false;
             return found.Count;
         }
-        public static int Play(object targetOrId)
-        {
-            var found = active.Where(t => Matches(t, targetOrId)).ToList();
-            foreach (Tween t in found) t.playing = true;
-            return found.Count;
-        }
-        public static int TotalPlayingTweens() { return active.Count(t => t.IsPlaying()); }
     }
 
     internal static class Eases
@@ -269,18 +255,14 @@ namespace DG.Tweening
     public static class TweenSettingsExtensions
     {
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
-        public static T SetEase<T>(this T t, Ease ease, float overshootOrAmplitude) where T : Tween { t.ease = ease; return t; }
         public static T SetDelay<T>(this T t, float delay) where T : Tween { t.delay = delay; return t; }
         public static T SetLoops<T>(this T t, int loops) where T : Tween { t.loops = loops; return t; }
         public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.loops = loops; t.loopType = loopType; return t; }
         public static T SetId<T>(this T t, object id) where T : Tween { t.id = id; return t; }
-        public static T SetTarget<T>(this T t, object target) where T : Tween { t.target = target; return t; }
         public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween { t.unscaled = isIndependentUpdate; return t; }
-        public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion) where T : Tween { return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
         public static T OnStart<T>(this T t, TweenCallback action) where T : Tween { t.onStart = action; return t; }
         public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween { t.onUpdate = action; return t; }
-        public static T OnKill<T>(this T t, TweenCallback action) where T : Tween { t.onKill = action; return t; }
     }
 
     public static class TweenExtensions
@@ -288,15 +270,5 @@ namespace DG.Tweening
         public static T Play<T>(this T t) where T : Tween { t.playing = true; return t; }
         public static T Pause<T>(this T t) where T : Tween { t.playing = false; return t; }
         public static void Kill(this Tween t, bool complete = false) { t.Kill(complete); }
-        public static void Complete(this Tween t) { t.Kill(true); }
-        public static YieldInstruction WaitForCompletion(this Tween t) { return new TweenWait(t); }
-        public static bool IsComplete(this Tween t) { return t.completed; }
-    }
-
-    internal sealed class TweenWait : YieldInstruction, IWait
-    {
-        readonly Tween tween;
-        internal TweenWait(Tween t) { tween = t; }
-        public bool Ready() { return tween.killed || tween.completed; }
     }
 }

@@ -22,8 +22,6 @@ namespace DG.Tweening
         { return Vector(target, duration, () => target.position, v => target.position = v, f => endValue); }
         public static Tweener DOMoveX(this Transform target, float endValue, float duration, bool snapping = false)
         { return Vector(target, duration, () => target.position, v => target.position = v, f => new Vector3(endValue, f.y, f.z)); }
-        public static Tweener DOMoveY(this Transform target, float endValue, float duration, bool snapping = false)
-        { return Vector(target, duration, () => target.position, v => target.position = v, f => new Vector3(f.x, endValue, f.z)); }
         public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
         { return Vector(target, duration, () => target.localPosition, v => target.localPosition = v, f => endValue); }
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
@@ -66,7 +64,6 @@ namespace DG.Tweening
         }
         public static int DOKill(this Component target, bool complete = false) { return DOTween.Kill(target, complete); }
         public static int DOPause(this Component target) { return DOTween.Pause(target); }
-        public static int DOPlay(this Component target) { return DOTween.Play(target); }
 
         public static Tweener DOOrthoSize(this Camera target, float endValue, float duration)
         { return Float(target, duration, () => target.orthographicSize, v => target.orthographicSize = v, endValue); }
@@ -85,8 +82,6 @@ namespace DG.Tweening
             Color from = Color.white;
             return DOTween.To(target, duration, () => from = target.color, t => target.color = Color.Lerp(from, endValue, t));
         }
-        public static Tweener DOFade(this CanvasGroup target, float endValue, float duration)
-        { return Float(target, duration, () => target.alpha, v => target.alpha = v, endValue); }
         public static Tweener DOFade(this AudioSource target, float endValue, float duration)
         { return Float(target, duration, () => target.volume, v => target.volume = v, endValue); }
         public static Tweener DOValue(this Slider target, float endValue, float duration, bool snapping = false)

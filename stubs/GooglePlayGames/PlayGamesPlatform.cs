@@ -15,8 +15,6 @@ namespace GooglePlayGames
     {
         internal bool signedIn;
         public bool authenticated { get { return signedIn; } }
-        public string userName { get { return signedIn ? "Local Player" : ""; } }
-        public string id { get { return signedIn ? "local_player" : ""; } }
         public void Authenticate(Action<bool> callback)
         {
             signedIn = true;

@@ -3,13 +3,12 @@ using System;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         public AndroidJavaObject(string className, params object[] args) { throw new Exception("AndroidJavaObject: JNI is only available on Android"); }
         public T Call<T>(string methodName, params object[] args) { throw new Exception("JNI is only available on Android"); }
         public void Call(string methodName, params object[] args) { throw new Exception("JNI is only available on Android"); }
         public T GetStatic<T>(string fieldName) { throw new Exception("JNI is only available on Android"); }
-        public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject
     {

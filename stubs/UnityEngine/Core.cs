@@ -17,9 +17,7 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float fixedTime { get { return fixedTimeValue; } }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad { get { return time; } }
         public static int frameCount { get; private set; }
         internal static float frameDelta, fixedAccumulator, fixedTimeValue;
         internal static bool inFixed;
@@ -46,7 +44,6 @@ namespace UnityEngine
     {
         /// <summary>Where the log goes (the console by default).</summary>
         public static Action<LogType, string> Sink = (type, text) => Console.WriteLine(type == LogType.Log ? text : type + ": " + text);
-        public static bool isDebugBuild { get { return true; } }
         public static void Log(object message) { Sink(LogType.Log, message == null ? "Null" : message.ToString()); }
         public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Sink(LogType.Warning, message + ""); }
@@ -55,9 +52,6 @@ namespace UnityEngine
         public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Sink(LogType.Exception, exception.ToString()); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
     public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
@@ -68,34 +62,20 @@ namespace UnityEngine
         public static SystemLanguage systemLanguage = SystemLanguage.English;
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static int targetFrameRate = -1;
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
         public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "SlimeGreatWar");
-        public static string dataPath { get { return Engine.DataPath; } }
-        public static string version = "1.0";
-        public static string identifier = "com.slimegreatwar";
-        public static bool runInBackground;
         /// <summary>The URLs opened (each is also printed).</summary>
         public static readonly List<string> OpenedURLs = new List<string>();
-        public static event Action Quitting;
 
         public static void OpenURL(string url) { OpenedURLs.Add(url); Debug.Log("[Application] OpenURL " + url); }
-        public static void Quit() { Debug.Log("[Application] Quit"); Quitting?.Invoke(); }
+        public static void Quit() { Debug.Log("[Application] Quit"); }
         [Obsolete] public static string loadedLevelName { get { return Engine.SceneName; } }
-        [Obsolete] public static void LoadLevel(string name) { SceneManagement.SceneManager.LoadScene(name); }
         [Obsolete] public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
     }
 
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
     public static class Screen
     {
         public static int width = 1280, height = 720;
-        public static float dpi = 160f;
-        public static int sleepTimeout;
-        public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-        public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
     }
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, UpArrow = 273, DownArrow, RightArrow, LeftArrow, Menu = 319, Mouse0 = 323, Mouse1, Mouse2 }
 
@@ -104,8 +84,6 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         public static Vector3 mousePosition;
-        public static bool touchSupported { get { return false; } }
-        public static int touchCount { get { return 0; } }
 
         /// <summary>Presses and releases a key in the next frame's Update (the host's key command).</summary>
         public static void Tap(KeyCode key)
@@ -114,22 +92,12 @@ namespace UnityEngine
             Engine.AfterUpdate += Release;
         }
         static void Release() { down.Clear(); Engine.AfterUpdate -= Release; }
-        public static bool GetKey(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return down.Contains(key); }
-        public static bool GetKeyDown(string key) { return GetKeyDown(Parse(key)); }
-        public static bool GetKeyUp(string key) { return GetKeyUp(Parse(key)); }
-        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-        public static float GetAxis(string axis) { return 0f; }
-        static KeyCode Parse(string key) { KeyCode k; return Enum.TryParse(key, true, out k) ? k : KeyCode.None; }
     }
 
     public static class Handheld
     {
-        public static int VibrateCount;
-        public static void Vibrate() { VibrateCount++; Debug.Log("[Handheld] Vibrate"); }
+        public static void Vibrate() { Debug.Log("[Handheld] Vibrate"); }
     }
 
     public class TextAsset : Object
@@ -137,7 +105,6 @@ namespace UnityEngine
         readonly string content;
         public TextAsset(string text) { content = text; }
         public string text { get { return content; } }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(content); } }
     }
 
     public static class Resources
@@ -170,8 +137,6 @@ namespace UnityEngine
             o.name = name;
             return o;
         }
-        public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
-        public static void UnloadUnusedAssets() { }
     }
 
     public struct LayerMask
@@ -214,30 +179,20 @@ namespace UnityEngine
         public bool allowSceneActivation = true;
         public float progress { get { return progressValue; } }
         public bool isDone { get { return doneFlag; } }
-        public int priority { get; set; }
         bool StandIn.IWait.Ready() { return doneFlag; }
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        internal string sceneName;
-        public string name { get { return sceneName; } }
-        public bool isLoaded { get { return true; } }
-        public int buildIndex { get { return 0; } }
-    }
     public enum LoadSceneMode { Single, Additive }
 
     public static class SceneManager
     {
         static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
 
-        public static Scene GetActiveScene() { return new Scene { sceneName = Engine.SceneName }; }
         public static void LoadScene(string sceneName) { Engine.RequestLoad(sceneName); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { LoadScene(sceneName); }
-        public static void LoadScene(int sceneBuildIndex) { throw new NotSupportedException("scenes are loaded by name"); }
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             var op = new AsyncOperation { scene = sceneName };

@@ -9,44 +9,28 @@ using UnityEngine.StandIn;
 namespace UnityEngine
 {
     public enum ForceMode2D { Force, Impulse }
-    public enum RigidbodyType2D { Dynamic, Kinematic, Static }
-    [Flags] public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
 
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float angularVelocity;
         public float gravityScale = 1f;
-        public float mass = 1f;
-        public float drag, angularDrag = 0.05f;
-        public bool simulated = true;
         public bool freezeRotation;
-        public RigidbodyConstraints2D constraints;
-        internal RigidbodyType2D type;
         internal bool sleeping;
-        public RigidbodyType2D bodyType { get { return type; } set { type = value; } }
-        public bool isKinematic { get { return type == RigidbodyType2D.Kinematic; } set { type = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; } }
-        public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
-        public float rotation { get { return transform.eulerAngles.z; } set { transform.eulerAngles = new Vector3(0f, 0f, value); } }
+        public bool isKinematic;
         public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
         public void AddForce(Vector2 force, ForceMode2D mode)
         {
             sleeping = false;
-            float m = mass <= 0f ? 1f : mass;
-            velocity += mode == ForceMode2D.Impulse ? force / m : force / m * Time.fixedDeltaTime;
+            velocity += mode == ForceMode2D.Impulse ? force : force * Time.fixedDeltaTime;
         }
-        public void MovePosition(Vector2 p) { position = p; }
         public void Sleep() { sleeping = true; velocity = Vector2.zero; }
         public void WakeUp() { sleeping = false; }
-        public bool IsSleeping() { return sleeping; }
-        public bool IsAwake() { return !sleeping; }
     }
 
     public class Collider2D : Behaviour
     {
         public bool isTrigger;
         public Vector2 offset;
-        public bool usedByEffector;
         public Rigidbody2D attachedRigidbody
         {
             get
@@ -56,18 +40,14 @@ namespace UnityEngine
                 return null;
             }
         }
-        public Bounds bounds { get { Vector2 min, max; Box(out min, out max); return new Bounds((min + max) / 2f, max - min); } }
         internal Vector2 Center { get { Vector3 s = transform.lossyScale; return (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y); } }
         internal virtual void Box(out Vector2 min, out Vector2 max) { min = max = Center; }
         internal virtual bool IsCircle { get { return false; } }
         internal virtual float Radius { get { return 0f; } }
-        public bool OverlapPoint(Vector2 p) { return Physics2D.Contains(this, p); }
-        public bool IsTouching(Collider2D other) { return Physics2D.Overlaps(this, other); }
     }
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size = Vector2.one;
-        public float edgeRadius;
         internal override void Box(out Vector2 min, out Vector2 max)
         {
             Vector3 s = transform.lossyScale;
@@ -88,23 +68,13 @@ namespace UnityEngine
             min = Center - r; max = Center + r;
         }
     }
-    public class CapsuleCollider2D : BoxCollider2D { }
-    public class PolygonCollider2D : BoxCollider2D { }
-    public class EdgeCollider2D : BoxCollider2D { }
-
-    public struct ContactPoint2D { public Vector2 point, normal; }
 
     public class Collision2D
     {
-        internal Collider2D other, self;
-        internal Vector2 normal, relative;
+        internal Collider2D other;
         public Collider2D collider { get { return other; } }
-        public Collider2D otherCollider { get { return self; } }
         public GameObject gameObject { get { return other.gameObject; } }
         public Transform transform { get { return other.transform; } }
-        public Rigidbody2D rigidbody { get { return other.attachedRigidbody; } }
-        public Vector2 relativeVelocity { get { return relative; } }
-        public ContactPoint2D[] contacts { get { return new[] { new ContactPoint2D { point = other.Center, normal = normal } }; } }
     }
 
     public struct RaycastHit2D
@@ -113,7 +83,6 @@ namespace UnityEngine
         public Vector2 point, normal;
         public float distance, fraction;
         public Collider2D collider { get { return hitCollider; } }
-        public Rigidbody2D rigidbody { get { return hitCollider != null ? hitCollider.attachedRigidbody : null; } }
         public Transform transform
         {
             get
@@ -129,10 +98,7 @@ namespace UnityEngine
     public static class Physics2D
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
         public static Vector2 gravity = new Vector2(0f, -9.81f);
-        public static bool queriesHitTriggers = true;
-        public static bool queriesStartInColliders = true;
         static readonly bool[,] ignoredLayers = new bool[32, 32];
         static readonly HashSet<Tuple<Collider2D, Collider2D>> ignoredPairs = new HashSet<Tuple<Collider2D, Collider2D>>();
         static HashSet<Tuple<Collider2D, Collider2D>> touching = new HashSet<Tuple<Collider2D, Collider2D>>();
@@ -143,7 +109,6 @@ namespace UnityEngine
             if (layer1 < 0 || layer2 < 0 || layer1 > 31 || layer2 > 31) return;
             ignoredLayers[layer1, layer2] = ignoredLayers[layer2, layer1] = ignore;
         }
-        public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return ignoredLayers[layer1, layer2]; }
         public static void IgnoreCollision(Collider2D a, Collider2D b) { IgnoreCollision(a, b, true); }
         public static void IgnoreCollision(Collider2D a, Collider2D b, bool ignore)
         {
@@ -208,7 +173,7 @@ namespace UnityEngine
             var hits = new List<RaycastHit2D>();
             foreach (Collider2D c in Colliders())
             {
-                if (!InMask(c, layerMask) || (c.isTrigger && !queriesHitTriggers)) continue;
+                if (!InMask(c, layerMask)) continue;
                 float t; Vector2 normal;
                 if (!Ray(c, origin, d, out t, out normal) || t > distance) continue;
                 hits.Add(new RaycastHit2D
@@ -223,7 +188,7 @@ namespace UnityEngine
         static bool Ray(Collider2D c, Vector2 o, Vector2 d, out float t, out Vector2 normal)
         {
             normal = -d; t = 0f;
-            if (Contains(c, o)) return queriesStartInColliders;
+            if (Contains(c, o)) return true;
             if (c.IsCircle)
             {
                 Vector2 m = o - c.Center;
@@ -259,7 +224,6 @@ namespace UnityEngine
                 ? (c.Center - point).sqrMagnitude <= (c.Radius + radius) * (c.Radius + radius)
                 : CircleBox(point, radius, c))).ToArray();
         }
-        public static Collider2D OverlapCircle(Vector2 point, float radius, int layerMask) { return OverlapCircleAll(point, radius, layerMask).FirstOrDefault(); }
         public static Collider2D[] OverlapBoxAll(Vector2 point, Vector2 size, float angle) { return OverlapBoxAll(point, size, angle, DefaultRaycastLayers); }
         public static Collider2D[] OverlapBoxAll(Vector2 point, Vector2 size, float angle, int layerMask)
         {
@@ -288,19 +252,12 @@ namespace UnityEngine
         internal static void Step(float dt)
         {
             var bodies = Engine.SceneObjects().Where(g => g.activeInHierarchy)
-                .SelectMany(g => g.components.OfType<Rigidbody2D>()).Where(r => !r.destroyed && r.simulated).ToList();
+                .SelectMany(g => g.components.OfType<Rigidbody2D>()).Where(r => !r.destroyed).ToList();
             foreach (Rigidbody2D r in bodies)
             {
-                if (r.sleeping || r.type == RigidbodyType2D.Static) continue;
-                if (r.type == RigidbodyType2D.Dynamic)
-                {
-                    r.velocity += gravity * r.gravityScale * dt;
-                    if (r.drag > 0f) r.velocity *= 1f / (1f + dt * r.drag);
-                }
-                Vector2 v = r.velocity;
-                if ((r.constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0f;
-                if ((r.constraints & RigidbodyConstraints2D.FreezePositionY) != 0) v.y = 0f;
-                if (v.sqrMagnitude > 0f) r.transform.position += (Vector3)(v * dt);
+                if (r.sleeping) continue;
+                if (!r.isKinematic) r.velocity += gravity * r.gravityScale * dt;
+                if (r.velocity.sqrMagnitude > 0f) r.transform.position += (Vector3)(r.velocity * dt);
             }
 
             List<Collider2D> all = Colliders().ToList();
@@ -340,11 +297,10 @@ namespace UnityEngine
             }
             else
             {
-                Deliver(a, "OnCollision" + stage + "2D", new Collision2D { self = a, other = b, relative = Vel(b) - Vel(a) });
-                Deliver(b, "OnCollision" + stage + "2D", new Collision2D { self = b, other = a, relative = Vel(a) - Vel(b) });
+                Deliver(a, "OnCollision" + stage + "2D", new Collision2D { other = b });
+                Deliver(b, "OnCollision" + stage + "2D", new Collision2D { other = a });
             }
         }
-        static Vector2 Vel(Collider2D c) { Rigidbody2D r = c.attachedRigidbody; return r != null ? r.velocity : Vector2.zero; }
 
         // to the collider's object, and to its body's object where that is another
         static void Deliver(Collider2D self, string message, object arg)
@@ -359,7 +315,7 @@ namespace UnityEngine
         // a dynamic body is pushed out of a solid collider along the shallower axis
         static void Separate(Collider2D a, Rigidbody2D ra, Collider2D b, Rigidbody2D rb)
         {
-            bool aMoves = ra != null && ra.type == RigidbodyType2D.Dynamic, bMoves = rb != null && rb.type == RigidbodyType2D.Dynamic;
+            bool aMoves = ra != null && !ra.isKinematic, bMoves = rb != null && !rb.isKinematic;
             if (!aMoves && !bMoves) return;
             Collider2D mover = aMoves ? a : b, other = aMoves ? b : a;
             Rigidbody2D body = aMoves ? ra : rb;

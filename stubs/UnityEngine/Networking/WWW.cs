@@ -16,7 +16,7 @@ namespace UnityEngine
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
     }
 
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         /// <summary>How long a frame waits for a reply before it goes on (real seconds).</summary>
@@ -53,10 +53,8 @@ namespace UnityEngine
         }
         public bool isDone { get { Finish(); return finished; } }
         public string text { get { Finish(); return body; } }
-        public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
         public string error { get { Finish(); return failure; } }
         public override bool keepWaiting { get { return !isDone; } }
-        public void Dispose() { }
     }
 
     public static class JsonUtility
@@ -67,7 +65,6 @@ namespace UnityEngine
             try { return JsonSerializer.Deserialize<T>(json, options); }
             catch (JsonException e) { throw new ArgumentException("JSON parse error: " + e.Message); }
         }
-        public static string ToJson(object obj) { return JsonSerializer.Serialize(obj, obj.GetType(), options); }
     }
 }
 

@@ -86,7 +86,7 @@ namespace UnityEngine.StandIn
             t.localPos = st.localPos; t.localRot = st.localRot; t.localScl = st.localScl;
             if (st is RectTransform sr && t is RectTransform r)
             {
-                r.sizeDelta = sr.sizeDelta; r.anchorMin = sr.anchorMin; r.anchorMax = sr.anchorMax; r.pivot = sr.pivot;
+                r.sizeDelta = sr.sizeDelta;
             }
             foreach (string n in st.childNamesSeen) t.childNamesSeen.Add(n);
             foreach (Component c in src.components)

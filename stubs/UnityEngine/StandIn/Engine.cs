@@ -28,8 +28,6 @@ namespace UnityEngine.StandIn
         public static readonly List<Exception> ScriptErrors = new List<Exception>();
         /// <summary>Runs once a frame after Update (tweens and other plug-ins hook in here).</summary>
         public static event Action AfterUpdate;
-        public static event Action AfterFixedStep;
-        public static event Action BeforeSceneLoad;
 
         static readonly Dictionary<string, Type[]> prefabScripts = new Dictionary<string, Type[]>();
         static readonly HashSet<Type> prefabOwned = new HashSet<Type>();
@@ -42,7 +40,6 @@ namespace UnityEngine.StandIn
 
         /// <summary>Names the scene being built does not hold: GameObject.Find makes no placeholder for them.</summary>
         public static void Absent(params string[] names) { foreach (string n in names) absent.Add(n); }
-        public static bool HasScene(string name) { return sceneBuilders.ContainsKey(name); }
 
         /// <summary>Destroys every object and loads the scene at once (the program's start).</summary>
         public static void Start(string scene)
@@ -57,12 +54,10 @@ namespace UnityEngine.StandIn
         }
 
         internal static void RequestLoad(string scene) { pendingScene = scene; }
-        public static string PendingScene { get { return pendingScene; } }
 
         static void LoadNow(string scene)
         {
             if (!sceneBuilders.ContainsKey(scene)) throw new ArgumentException("Scene '" + scene + "' couldn't be loaded because it has not been added to the build settings");
-            BeforeSceneLoad?.Invoke();
             foreach (GameObject g in objects.Where(o => o.transform.parentTransform == null && !o.dontDestroyOnLoad && !o.isAsset).ToList())
                 DestroyNow(g);
             destroyedNames.Clear();
@@ -132,7 +127,7 @@ namespace UnityEngine.StandIn
                 }
             }
         }
-        static bool IsArt(Type t) { return t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Material) || typeof(Texture).IsAssignableFrom(t) || t == typeof(RuntimeAnimatorController); }
+        static bool IsArt(Type t) { return t == typeof(Sprite) || t == typeof(AudioClip) || typeof(Texture).IsAssignableFrom(t); }
         static Object BlankAsset(Type t, string name)
         {
             var o = (Object)Activator.CreateInstance(t, true);
@@ -371,7 +366,6 @@ namespace UnityEngine.StandIn
                 Time.fixedTimeValue += Time.fixedDeltaTime;
                 foreach (Component c in Runnable()) Messages.Invoke(c, "FixedUpdate");
                 Physics2D.Step(Time.fixedDeltaTime);
-                AfterFixedStep?.Invoke();
                 Coroutines.Resume(Coroutines.Phase.Fixed);
             }
             Time.inFixed = false;
