@@ -23,7 +23,7 @@ namespace UnityEngine.StandIn
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
-                    if (f.IsInitOnly || f.IsNotSerialized || f.IsLiteral) continue;
+                    if (f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     if (engine || f.IsPublic || f.IsDefined(typeof(SerializeField), false)) list.Add(f);
                 }
             fields = list.ToArray();
