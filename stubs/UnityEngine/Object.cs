@@ -86,7 +86,7 @@ namespace UnityEngine
         public int layer;
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name) : this(name, false, Engine.creatingAsset, false) { }
+        public GameObject(string name) : this(name, false, false, false) { }
         public GameObject(string name, params Type[] components) : this(name)
         {
             foreach (Type t in components) AddComponent(t);

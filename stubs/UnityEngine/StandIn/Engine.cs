@@ -19,7 +19,6 @@ namespace UnityEngine.StandIn
         static List<Component> deferredAwakes;
         static readonly List<Component> deferredWiring = new List<Component>();
         static string pendingScene;
-        internal static bool creatingAsset;
 
         /// <summary>Where the game's data lives: Resources/ and ProjectSettings/ (beside the program by default).</summary>
         public static string DataPath = AppContext.BaseDirectory;
