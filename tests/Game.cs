@@ -9,6 +9,9 @@ using Xunit;
 /// <summary>Starts the game as the Player does: its scene table, on an empty prefs store kept in memory.</summary>
 static class Game
 {
+    // the tests never call the fixed address in the code: the server is looked for on this machine
+    static Game() { Data_Manager_Cntr.ServerURL = "http://127.0.0.1:7123/api/"; }
+
     public static void Fresh()
     {
         PlayerPrefs.FilePath = null;
