@@ -10,7 +10,8 @@ using Xunit;
 static class Game
 {
     // the tests never call the fixed address in the code: the server is looked for on this machine
-    static Game() { Data_Manager_Cntr.ServerURL = "http://127.0.0.1:7123/api/"; }
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void LocalServer() { Data_Manager_Cntr.ServerURL = "http://127.0.0.1:7123/api/"; }
 
     public static void Fresh()
     {
