@@ -65,9 +65,10 @@ public static class Program
                     break;
                 case "tap":
                     if (words.Length < 3) { output.WriteLine("usage: tap PATH METHOD [ARG]"); break; }
+                    if (words[2] == "PurchaseSuccess" || words[2] == "PurchaseFailed") { output.WriteLine(words[2] + " is the store's answer, not a button: buy PRODUCT_ID"); break; }
                     GameObject target = Engine.Lookup(words[1]);
-                    if (target != null && !target.activeInHierarchy) { output.WriteLine(words[1] + " is not active: nothing to tap"); break; }
-                    target = target ?? GameObject.Find(words[1]);
+                    if (target == null) { output.WriteLine("no object " + words[1]); break; }
+                    if (!target.activeInHierarchy) { output.WriteLine(words[1] + " is not active: nothing to tap"); break; }
                     if (words.Length > 3) target.SendMessage(words[2], words[3]);
                     else target.SendMessage(words[2]);
                     output.WriteLine("tapped " + words[1] + " " + words[2] + (words.Length > 3 ? " " + words[3] : ""));

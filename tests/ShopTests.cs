@@ -191,6 +191,18 @@ public class ShopTests
     }
 
     [Fact]
+    public void APlayersTapNeitherPaysNorMakesAnObject()
+    {
+        ToShop();
+        var said = new System.IO.StringWriter();
+        Program.Execute("tap Purchase_Manager PurchaseSuccess 15slimes_10000_medal", said);
+        Program.Execute("tap Enemy_Boss/Enemy Hurt 100", said);
+        Assert.Equal("PurchaseSuccess is the store's answer, not a button: buy PRODUCT_ID\nno object Enemy_Boss/Enemy\n", said.ToString().Replace("\r", ""));
+        Assert.Equal(0, ObscuredPrefs.GetInt("Medal_Count"));
+        Assert.Null(Engine.Lookup("Enemy_Boss"));
+    }
+
+    [Fact]
     public void AdRewardsWithAdsOffAreGivenWithoutAnAd()
     {
         ToShop();
