@@ -63,6 +63,8 @@ public static class Scenes
         // the lobby's screens and menu are one object each: Lang_Manager finds them under Canvas, the managers by name
         foreach (string screen in new[] { "Position", "Levelup", "Baby", "Boss", "Enhance", "God", "Shop" }) Put("Canvas/" + screen);
         Put("Canvas/Position/Scroll_Detail_Position/Main_Menu_Button");
+        // the god gallery's sprites: child N of Sprite_God is god N, shown by God_Manager_Cntr.SelectPortrait
+        for (int n = 0; n < Data_Manager_Cntr.Total_God_Class_Count; n++) Put("Canvas/God/Scroll_Detail_God/Viewport/Content_Detail_God/Sprite_God/" + n).SetActive(false);
         // the party's slots (tag Slot), named as SavePositionData keeps them; their lock types are Common.LockCheck's
         foreach (string slot in new[] { "First_Top", "First_Bottom", "Second_Top", "Second_Bottom", "Last_Top", "Last_Bottom" })
         {

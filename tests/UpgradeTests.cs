@@ -134,6 +134,14 @@ public class UpgradeTests
         Game.Run(0.5f);
         Assert.Equal(17, ObscuredPrefs.GetInt("Selected_God_No"));
         Assert.Equal(Lang("god_name_17"), Game.Text("Text_Name"));
+        Game.Tap("God_Manager", "SelectPortrait", 0);   // a second pick in the same visit
+        Game.Run(0.5f);
+        Assert.Equal(0, ObscuredPrefs.GetInt("Selected_God_No"));
+        Assert.True(Engine.Lookup("Sprite_God/0").activeSelf);
+        Assert.False(Engine.Lookup("Sprite_God/17").activeSelf);
+        Game.Tap("God_Manager", "SelectPortrait", 17);
+        Game.Run(0.5f);
+        Assert.Equal(17, ObscuredPrefs.GetInt("Selected_God_No"));
         Assert.True(Engine.Lookup("Content_Class_God_2").activeSelf);
         Assert.False(Engine.Lookup("Content_Class_God_1").activeSelf);
 
