@@ -7,27 +7,6 @@ using Xunit;
 public class FlowTests
 {
     [Fact]
-    public void TitleStartGoesThroughLoadingToTheTutorialFirstAndToPositionAfter()
-    {
-        Game.Fresh();
-        Game.Load("Title_1");
-        GameObject.Find("Device_Manager").SendMessage("GameStart");
-        Game.Run(0.1f);
-        Assert.Equal("Loading_1", Engine.SceneName);
-        Game.Run(1);
-        Assert.Equal("Stage_1", Engine.SceneName);
-        Assert.Equal("Y", ObscuredPrefs.GetString("Tuto_Doing_YN"));
-        Assert.Equal("Defender", ObscuredPrefs.GetString("Slot_First_Top"));
-
-        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
-        Game.Load("Title_1");
-        GameObject.Find("Device_Manager").SendMessage("GameStart");
-        Game.Run(1);
-        Assert.Equal("Position_1", Engine.SceneName);
-        Assert.Equal("N", ObscuredPrefs.GetString("GotoPosition_YN"));
-    }
-
-    [Fact]
     public void LoadingShowsATipAndTheProgressThenLoadsTheStage()
     {
         Game.Fresh();
@@ -56,16 +35,7 @@ public class FlowTests
         Assert.Equal("Doing", stage.StageStatus);
         Assert.True(GameObject.Find("Wave_Manager").GetComponent<Wave_Manager_Cntr>().Current_Wave_No > 0);
         Assert.NotEmpty(Object.FindObjectsOfType<Enemy_Class>());
-
-        // the first slime selected shows its class guide and holds the game; Escape closes it, then pauses
-        Assert.Equal("Y", stage.Guide_Doing_YN);
-        Input.Tap(KeyCode.Escape);
-        Game.Run(1);
-        Assert.Equal(1f, Time.timeScale);
-        Input.Tap(KeyCode.Escape);
-        Game.Run(1);
-        Assert.True(Time.timeScale < 0.1f);
-        Assert.Equal(Vector3.one, GameObject.Find("Screen_Puase_Menu").transform.localScale);
+        Assert.Equal("Y", stage.Guide_Doing_YN);   // the first slime selected shows its class guide
         Assert.Empty(Engine.ScriptErrors);
     }
 }

@@ -42,6 +42,7 @@ static class Game
         GameObject.Find("Device_Manager").SendMessage("GameStart");
         Run(1);
         Assert.Equal("Position_1", Engine.SceneName);
+        Assert.Equal("N", ObscuredPrefs.GetString("GotoPosition_YN"));
         return GameObject.Find("Defence_Position_Manager").GetComponent<Defence_Position_Manager_Cntr>();
     }
 

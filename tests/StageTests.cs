@@ -61,21 +61,11 @@ public class StageTests
     }
 
     [Fact]
-    public void S1_RelayAndDuoTakeTheirFeeAndAnEnemyGodComesWhenItsTimeIsDue()
+    public void S1_RelayAndDuoTakeTheirFee()
     {
         Battle(30, "Relay");
         Assert.Equal(-30 * Data_Manager_Cntr.Relay_Price_Int, ObscuredPrefs.GetInt("Medal_Count"));
         Assert.Equal(-Data_Manager_Cntr.Relay_Price_Diamond_Count, ObscuredPrefs.GetInt("Gem_Count"));
-
-        Setup(25);
-        ObscuredPrefs.SetInt("Enemy_Diamond_God_Time", 10);
-        ObscuredPrefs.SetInt("Enemy_God_Time", -1);
-        Game.Load("Stage_1");
-        Stage_Cntr stage = Get<Stage_Cntr>("Stage_Manager");
-        Assert.InRange(stage.Enemy_God_No, 1, 44);
-        Assert.Equal(Data_Manager_Cntr.Enemy_God_Time, ObscuredPrefs.GetInt("Enemy_God_Time"));
-        Assert.True(GameObject.Find("God_Right").transform.Find("God_" + stage.Enemy_God_No).gameObject.activeSelf);
-        Assert.Equal(5, Get<Wave_Manager_Cntr>("Wave_Manager").arr_Current_Stage.Count);
         Assert.Empty(Engine.ScriptErrors);
     }
 
@@ -201,6 +191,11 @@ public class StageTests
         Stage_Cntr stage = Get<Stage_Cntr>("Stage_Manager");
         int god = stage.Enemy_God_No;
         Wave_Manager_Cntr waves = Get<Wave_Manager_Cntr>("Wave_Manager");
+        // an enemy god comes when its time is due
+        Assert.InRange(god, 1, 44);
+        Assert.Equal(Data_Manager_Cntr.Enemy_God_Time, ObscuredPrefs.GetInt("Enemy_God_Time"));
+        Assert.True(GameObject.Find("God_Right").transform.Find("God_" + god).gameObject.activeSelf);
+        Assert.Equal(5, waves.arr_Current_Stage.Count);
 
         RunUntil(() => stage.StageStatus == "Boss" && GameObject.Find("Enemy_Boss") != null, 120);
         Assert.Equal(5, waves.Current_Wave_No);
@@ -402,6 +397,8 @@ public class StageTests
         Game.Fresh();
         Game.Load("Title_1");
         Game.Tap("Device_Manager", "GameStart");
+        Game.Run(0.1f);
+        Assert.Equal("Loading_1", Engine.SceneName);
         Game.Run(1);
         Assert.Equal("Stage_1", Engine.SceneName);
         Text tuto = GameObject.Find("Text_Tuto").GetComponent<Text>();

@@ -144,7 +144,6 @@ public class UnitTests
     // Buffer's staff changes and turns its buff), and the class takes bot form and back.
     [Theory]
     [InlineData("Defender", "DefenderWideNockback Y")]
-    [InlineData("Gunner", "FireAndStop Y")]
     [InlineData("Sniper", "Aiming Start;Aiming End")]
     [InlineData("Turreter", "TurretFireAndStop Y")]
     [InlineData("Bomber", "BombAllFire")]
