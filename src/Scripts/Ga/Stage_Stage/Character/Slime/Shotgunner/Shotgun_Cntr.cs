@@ -1,53 +1,38 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using DG.Tweening;
 using UnityEngine.UI;
 
-// The Shotgunner slime's gun (child "Gun" of Slime_Shotgunner / Shotgunner NPCs).
-// Same frame as Gun_Cntr (the Gunner's gun): one Fire() = one shot, a shot spends one shell
-// of the magazine and throws Pellet_Count pellets in a fan of Spread_Angle degrees.
-// Each pellet is a short raycast (range = ShotRange * Bullet_Speed), so Bullet_Speed is the
-// shotgun's range stat (the Shotgunner's RANGE upgrade raises it).
 public class Shotgun_Cntr : MonoBehaviour {
 
-	private GameObject Blood_Manager;           // blood / shells manager
-	private GameObject Sound_Manager;           // sound manager
-	private GameObject Bullet_Manager;          // bullet manager
-	private GameObject BulletLine_Manager;      // bullet line manager
-	private GameObject Ani_Manager;             // animation manager
-	private GameObject Main_Camera;             // main camera
-	private GameObject Slime_Default;           // the slime body
-	private Bullet_Manager_Cntr BMC;
-	public float ShotDelay;                    // delay between shots
-	public float Bullet_Count_Max;             // magazine size - max
-	public float Bullet_Count;                  // magazine - now
-	public float Bullet_Speed;                  // range multiplier of the pellets
-	public float Damge;                         // damage of one pellet
-	public string Reloading_YN = "N";           // reloading or not
-	public int Pellet_Count;                    // pellets per shot
-	public float Spread_Angle;                 // whole fan of the pellets (degrees)
-	private float ShotRange = 6f;               // base range of a pellet
-	private int layerMask;                      // raycast layers
-	private GameObject Bullet_Point;            // muzzle tip
-	private GameObject Target_Point;            // aim point
-	public Sprite[] Animation_Fire;             // fire animation
-	private GameObject Animation_Fire_Start_Point; // fire animation start point
-	private float Animation_Fire_Time;          // fire animation time
-	private float Animation_Fire_Delay = 0.001f;   // fire animation frame delay
-	private int Animation_Fire_Count;           // fire animation frame counter
+	private GameObject Blood_Manager;           // 피  - 발자국 매니져
+	private GameObject Sound_Manager;           // 사운드 매니져
+	private GameObject BulletLine_Manager;      // 총알라인 매니져
+	private GameObject Ani_Manager;             // ani 매니져
+	private GameObject Main_Camera;             // 메인 카메라
+	private GameObject Slime_Default;           // 메인 개체
+	public float ShotDelay;                     // 총알 발사 딜레이;
+	public float Bullet_Count_Max;              // 탄창 용량 - 맥스
+	public float Bullet_Count;                  // 탄창 용량 - 현재
+	public float Bullet_Speed;                  // 총알 속도
+	public float Damge;                         // 총 데미지
+	public string Reloading_YN = "N";           // 장전중인지 여부
+	private int ShotRange = 2000;               // 사정거리
+	private int layerMask;                      // 레이캐스트 제외할 레이어
+	private GameObject Bullet_Point;            // 총알이 나갈 tip
+	private GameObject Target_Point;            // 타겟 회전점
+	private GameObject Animation_Fire_Start_Point; // 발사 에니메이션 시작점
 
-	private GameObject ReloadCount;             // reload time left (object)
+	private GameObject ReloadCount;             // 재장전 남은 시간
 	[HideInInspector]
-	public float ReloadTime;                    // reload time left
-	public float ReloadDelay;                   // reload time
-	private Text Text_Reload;                   // reload time left (text)
+	public float ReloadTime;                    // 재장전 시간
+	public float ReloadDelay;                   // 재장전 미리 입력시간
+	private Text Text_Reload;                   // 재장전 남은 시간 텍스트
 	[HideInInspector]
-	public string ReloadComplete_YN = "Y";      // reload sound played or not
+	public string ReloadComplete_YN = "Y";      // 재장전 사운드 재생했는지 여부
 
 	private ArrayList arr = new ArrayList();
 
-	private float RandomAmount = 0.05f;
+	private float RandomAmount = 0.1f;
 
 	private GameObject Shotgunner;
 	private AudioSource Audio;
@@ -62,7 +47,6 @@ public class Shotgun_Cntr : MonoBehaviour {
 	private float WaveAmountPlus = 0.004f;
 	private float WaveAmountWidth = 0.1f;
 	private float BandongRandomAmount;
-	private string Defence_Aim_YN = "N";        // holding the player's aim for a defence fire
 
 	private GameObject Enemy_Check;
 	private Enemy_Check_Cntr EC_C;
@@ -77,22 +61,14 @@ public class Shotgun_Cntr : MonoBehaviour {
 	{
 		Blood_Manager = GameObject.Find("Blood_Manager");
 		Sound_Manager = GameObject.Find("Sound_Manager");
-		Bullet_Manager = GameObject.Find("Bullet_Manager");
 		BulletLine_Manager = GameObject.Find("BulletLine_Manager");
 		Ani_Manager = GameObject.Find("Ani_Manager");
 		Main_Camera = GameObject.Find("Main_Camera");
 		Shotgunner = transform.parent.gameObject;
 		Shotgunner_Cntr = Shotgunner.GetComponent<Shotgunner_Cntr>();
 		Audio = GetComponent<AudioSource>();
-		BMC = Bullet_Manager.GetComponent<Bullet_Manager_Cntr>();
-
-		if (Gun == null)
-		{
-			Gun = gameObject;
-		}
 
 		Animation_Fire_Start_Point = transform.Find("Animation_Fire_Start_Point").gameObject;
-		FireAnimationOnOff(false);
 
 		Bullet_Point = Gun.transform.Find("Bullet_Point").gameObject;
 		Target_Point = Gun.transform.Find("Target_Point").gameObject;
@@ -111,18 +87,6 @@ public class Shotgun_Cntr : MonoBehaviour {
 	void Update()
 	{
 		ShotTime += 1 * Time.deltaTime;
-
-		// defence fire (Shotgunner_Cntr.DefenceFire_YN): shoot where the player aims, do not lock on enemies
-		if (Shotgunner_Cntr != null && Shotgunner_Cntr.DefenceFire_YN.Equals("Y") && Shotgunner_Cntr.Gun_Fire_YN.Equals("Y"))
-		{
-			Defence_Aim_YN = "Y";
-			EC_C.LookingEnemy_YN = "N";
-		}
-		else if (Defence_Aim_YN.Equals("Y"))
-		{
-			Defence_Aim_YN = "N";
-			EC_C.LookingEnemy_YN = "Y";
-		}
 	}
 
 	IEnumerator IE_WaveAmount()
@@ -146,45 +110,11 @@ public class Shotgun_Cntr : MonoBehaviour {
 		}
 	}
 
-	public void FireAnimationOnOff(bool Flag)
-	{
-		if (Animation_Fire_Start_Point != null && Animation_Fire_Start_Point.GetComponent<SpriteRenderer>() != null)
-		{
-			Animation_Fire_Start_Point.GetComponent<SpriteRenderer>().enabled = Flag;
-		}
-	}
-
-	public void FireAnimation()
-	{
-		if (Animation_Fire == null || Animation_Fire.Length < 1)
-		{
-			return;
-		}
-		Animation_Fire_Time += 0.1f * Time.deltaTime;
-		if (Animation_Fire_Time > Animation_Fire_Delay)
-		{
-			Animation_Fire_Start_Point.GetComponent<SpriteRenderer>().sprite = Animation_Fire[Animation_Fire_Count];
-			Animation_Fire_Time = 0;
-			if (Animation_Fire_Count + 1 < Animation_Fire.Length)
-			{
-				Animation_Fire_Count++;
-			}
-			else
-			{
-				Animation_Fire_Count = 0;
-			}
-		}
-	}
-
-	// message "Fire" from Shotgunner_Cntr.Fire()
 	public void Fire()
 	{
 		if (ShotTime > ShotDelay && Reloading_YN.Equals("N"))
 		{
-			if (Defence_Aim_YN.Equals("N"))
-			{
-				EC_C.LookingEnemy_YN = "Y";
-			}
+			EC_C.LookingEnemy_YN = "Y";
 
 			StartCoroutine("Shot");
 			ShotTime = 0;
@@ -195,163 +125,87 @@ public class Shotgun_Cntr : MonoBehaviour {
 	{
 		if (Bullet_Count > 0)
 		{
-			float Buff_Attack_Amount = 1f;
-			string Party_YN = "N";
-			if (Shotgunner_Cntr != null)
-			{
-				Buff_Attack_Amount = Shotgunner_Cntr.Buff_Attack_Amount;
-			}
-			if (transform.parent.tag.Equals("Party"))
-			{
-				Party_YN = "Y";
-			}
+			float RandomAmountX = Random.Range(-RandomAmount, RandomAmount);
+			float RandomAmountY = Random.Range(-RandomAmount, RandomAmount);
+			Vector2 RayDirection = (Target_Point.transform.position + new Vector3(0, -0.2f, 0) - (Bullet_Point.transform.position + new Vector3(RandomAmountX, RandomAmountY, 0))).normalized;
 
-			float Range = ShotRange * Bullet_Speed * Mathf.Abs(Shotgunner.transform.localScale.x);
-			if (Range <= 0)
+			RaycastHit2D hit = Physics2D.Raycast(new Vector2(Bullet_Point.transform.position.x, Bullet_Point.transform.position.y), RayDirection, ShotRange, layerMask);
+			if (hit)
 			{
-				Range = ShotRange;
-			}
-
-			Vector3 StartPoint = Bullet_Point.transform.position;
-			Vector2 AimDirection = (Target_Point.transform.position - StartPoint).normalized;
-			if (AimDirection.Equals(Vector2.zero))
-			{
-				AimDirection = transform.right;
-			}
-
-			string DefenceType = string.Empty;
-			int Pellets = Pellet_Count;
-			if (Pellets < 1)
-			{
-				Pellets = 1;
-			}
-
-			for (int a = 0; a < Pellets; a++)
-			{
-				// fan of pellets around the aim + a little random
-				float PelletAngle = 0;
-				if (Pellets > 1)
+				if (hit.transform.gameObject.tag.Equals("Enemy"))
 				{
-					PelletAngle = -Spread_Angle / 2 + Spread_Angle * a / (Pellets - 1);
-				}
-				PelletAngle = PelletAngle + Random.Range(-Spread_Angle, Spread_Angle) * 0.1f;
-				Vector2 RayDirection = ((Vector2)(Quaternion.Euler(0, 0, PelletAngle) * (Vector3)AimDirection) + new Vector2(Random.Range(-RandomAmount, RandomAmount), Random.Range(-RandomAmount, RandomAmount))).normalized;
+					if (transform.parent.tag.Equals("Party"))
+					{
+						Data_Manager_Cntr.StageDamage_Shotgunner += Damge * Shotgunner_Cntr.Buff_Attack_Amount;
+						hit.transform.gameObject.SendMessage("Hurt", Damge * Shotgunner_Cntr.Buff_Attack_Amount);
+					}
+					else
+					{
+						hit.transform.gameObject.SendMessage("HurtWithoutCombo", Damge * Shotgunner_Cntr.Buff_Attack_Amount);
+					}
 
-				RaycastHit2D hit = Physics2D.Raycast(new Vector2(StartPoint.x, StartPoint.y), RayDirection, Range, layerMask);
-				if (hit)
+					arr.Clear();
+					arr.Add("Ani_Blood_001");
+					arr.Add((Vector3)hit.point);
+					Ani_Manager.SendMessage("CallAni", arr);
+
+					//움직이는 개체일때
+
+					arr.Clear();
+					arr.Add("001");
+					arr.Add((Vector3)hit.point);
+					arr.Add(new Vector3(0.5f / hit.transform.localScale.x, 0.5f / hit.transform.localScale.x, 0));
+					arr.Add(transform.eulerAngles);
+					arr.Add(hit.transform.gameObject);
+					Blood_Manager.SendMessage("Make_Blood", arr);
+				}
+
+				if (hit.transform.gameObject.tag.Equals("Enemy_Shield"))
 				{
-					// pellets knock down enemy bullets
-					if (hit.transform.gameObject.tag.Equals("Enemy_Bullet"))
-					{
-						DefenceType = hit.transform.gameObject.name;
+					hit.transform.gameObject.SendMessage("Defend_Enemy_Bullet");
+					hit.transform.gameObject.transform.SendMessage("Hurt", Damge * Shotgunner_Cntr.Buff_Attack_Amount * 3);
 
-						arr.Clear();
-						if (hit.transform.gameObject.name.Equals("EnemyMissle_Bot_Bazooka"))
-						{
-							arr.Add("Ani_Bazooka_Explo");
-							arr.Add(hit.transform.position);
-							arr.Add(new Vector3(1.25f * hit.transform.localScale.x, 1.25f * hit.transform.localScale.x, 0));
-							arr.Add(new Vector3(0, 0, 0));
-						}
-						else
-						{
-							arr.Add("Ani_DefenceBySword");
-							arr.Add(hit.transform.position);
-							arr.Add(new Vector3(1, 1, 1));
-						}
-						Ani_Manager.SendMessage("CallAni", arr);
-
-						hit.transform.gameObject.SetActive(false);
-					}
-
-					if (hit.transform.gameObject.tag.Equals("Enemy"))
-					{
-						if (Party_YN.Equals("Y"))
-						{
-							Data_Manager_Cntr.StageDamage_Shotgunner += Damge * Buff_Attack_Amount;
-							hit.transform.gameObject.SendMessage("Hurt", Damge * Buff_Attack_Amount);
-						}
-						else
-						{
-							hit.transform.gameObject.SendMessage("HurtWithoutCombo", Damge * Buff_Attack_Amount);
-						}
-
-						arr.Clear();
-						arr.Add("Ani_Blood_001");
-						arr.Add((Vector3)hit.point);
-						Ani_Manager.SendMessage("CallAni", arr);
-
-						arr.Clear();
-						arr.Add("001");
-						arr.Add((Vector3)hit.point);
-						arr.Add(new Vector3(0.5f / hit.transform.localScale.x, 0.5f / hit.transform.localScale.x, 0));
-						arr.Add(transform.eulerAngles);
-						arr.Add(hit.transform.gameObject);
-						Blood_Manager.SendMessage("Make_Blood", arr);
-					}
-
-					if (hit.transform.gameObject.tag.Equals("Enemy_Shield"))
-					{
-						hit.transform.gameObject.SendMessage("Defend_Enemy_Bullet");
-						hit.transform.gameObject.transform.SendMessage("Hurt", Damge * Buff_Attack_Amount * 3);
-
-						arr.Clear();
-						arr.Add("Ani_DefenceByShield");
-						arr.Add((Vector3)hit.point);
-						arr.Add(new Vector3(1.5f, 1.5f, 0));
-						Ani_Manager.SendMessage("CallAni", arr);
-					}
-
-					if (hit.transform.gameObject.layer.Equals(31))
-					{
-						arr.Clear();
-						arr.Add("Ani_ricochet");
-						arr.Add((Vector3)hit.point);
-						Ani_Manager.SendMessage("CallAni", arr);
-					}
-
-					HT.Clear();
-					HT.Add("Type", "Gunner_Gun_Line");
-					HT.Add("StartPoint", new Vector3(StartPoint.x, StartPoint.y, -10));
-					HT.Add("EndPoint", new Vector3(hit.point.x, hit.point.y, -10));
-					BulletLine_Manager.SendMessage("CallLine", HT);
+					arr.Clear();
+					arr.Add("Ani_DefenceByShield");
+					arr.Add((Vector3)hit.point);
+					arr.Add(new Vector3(1.5f, 1.5f, 0));
+					Ani_Manager.SendMessage("CallAni", arr);
 				}
-				else
+
+				if (hit.transform.gameObject.layer.Equals(31))
 				{
-					HT.Clear();
-					HT.Add("Type", "Gunner_Gun_Line");
-					HT.Add("StartPoint", new Vector3(StartPoint.x, StartPoint.y, -10));
-					HT.Add("EndPoint", new Vector3(StartPoint.x + RayDirection.x * Range, StartPoint.y + RayDirection.y * Range, -10));
-					BulletLine_Manager.SendMessage("CallLine", HT);
+					arr.Clear();
+					arr.Add("Ani_ricochet");
+					arr.Add((Vector3)hit.point);
+					Ani_Manager.SendMessage("CallAni", arr);
 				}
+
+				HT.Clear();
+				HT.Add("Type", "Gunner_Gun_Line");
+				HT.Add("StartPoint", new Vector3(Bullet_Point.transform.position.x, Bullet_Point.transform.position.y, -10));
+				HT.Add("EndPoint", new Vector3(hit.point.x, hit.point.y, -10));
+
+				BulletLine_Manager.SendMessage("CallLine", HT);
+			}
+			else
+			{
+				HT.Clear();
+				HT.Add("Type", "Gunner_Gun_Line");
+				HT.Add("StartPoint", new Vector3(Bullet_Point.transform.position.x, Bullet_Point.transform.position.y, -10));
+				HT.Add("EndPoint", new Vector3(Bullet_Point.transform.position.x + RayDirection.x * ShotRange, Bullet_Point.transform.position.y + RayDirection.y * ShotRange, -10));
+
+				BulletLine_Manager.SendMessage("CallLine", HT);
 			}
 
 			HT.Clear();
 			HT.Add("time", 0.05f);
-			HT.Add("power", 0.1f);
-			if (Party_YN.Equals("Y"))
+			HT.Add("power", 0.05f);
+			if (transform.parent.tag.Equals("Party"))
 			{
 				HT.Add("CameraShake_YN", "Y");
 			}
-			Main_Camera.SendMessage("ShakeCameraAmount", HT);
 
-			if (!DefenceType.Equals(string.Empty))
-			{
-				arr.Clear();
-				if (DefenceType.Equals("EnemyMissle_Bot_Bazooka"))
-				{
-					arr.Add("Sound_Missile_Hit");
-				}
-				else if (DefenceType.Equals("EnemyMissle_Bot_Bow"))
-				{
-					arr.Add("Sound_ArrowBroken");
-				}
-				else
-				{
-					arr.Add("Sound_DefenceBySword");
-				}
-				Sound_Manager.SendMessage("CallClip", arr);
-			}
+			Main_Camera.SendMessage("ShakeCameraAmount", HT);
 
 			arr.Clear();
 			arr.Add("Sound_Shotgun");
@@ -370,72 +224,46 @@ public class Shotgun_Cntr : MonoBehaviour {
 			arr.Add((Vector3)transform.eulerAngles);
 			Ani_Manager.SendMessage("CallAni", arr);
 
-			// reload
+			//재장전
 			Bullet_Count--;
-			if (Bullet_Count <= 0)
+			if (Bullet_Count.Equals(0))
 			{
-				Bullet_Count = 0;
-				Reload();
+				StartCoroutine("Reload");
+				Reloading_YN = "Y";
 			}
 
-			// recoil (kick up)
-			BandongRandomAmount = Random.Range(10f, 40f);
-			if (Defence_Aim_YN.Equals("Y"))
+			EC_C.LookingEnemy_YN = "N";
+
+			BandongRandomAmount = Random.Range(0f, 30f);
+			if (EC_C.TargetEnemy == null)
 			{
+				transform.rotation = Quaternion.Euler(0, 0, 0);
 				transform.Rotate(0, 0, BandongRandomAmount);
 
 				yield return new WaitForEndOfFrame();
 
-				transform.Rotate(0, 0, -BandongRandomAmount);
+				transform.rotation = Quaternion.Euler(0, 0, 0);
 			}
 			else
 			{
+				EC_C.LookingEnemy_YN = "Y";
+				EC_C.LookEnemy();
 				EC_C.LookingEnemy_YN = "N";
-				if (EC_C.TargetEnemy == null)
-				{
-					transform.rotation = Quaternion.Euler(0, 0, 0);
-					transform.Rotate(0, 0, BandongRandomAmount);
 
-					yield return new WaitForEndOfFrame();
+				transform.Rotate(0, 0, BandongRandomAmount);
 
-					transform.rotation = Quaternion.Euler(0, 0, 0);
-				}
-				else
-				{
-					EC_C.LookingEnemy_YN = "Y";
-					EC_C.LookEnemy();
-					EC_C.LookingEnemy_YN = "N";
-
-					transform.Rotate(0, 0, BandongRandomAmount);
-
-					yield return new WaitForEndOfFrame();
-					transform.Rotate(0, 0, -BandongRandomAmount);
-				}
-				if (Defence_Aim_YN.Equals("N"))
-				{
-					EC_C.LookingEnemy_YN = "Y";
-				}
+				yield return new WaitForEndOfFrame();
+				transform.Rotate(0, 0, -BandongRandomAmount);
 			}
+			EC_C.LookingEnemy_YN = "Y";
 
 			yield return new WaitForSeconds(0f);
 		}
 	}
 
-	// empty magazine: start (or go on with) the reload.
-	// Called by Shot(); message "Reload" from Slime_Class.Change("Slime") when the gun shows again.
-	public void Reload()
+	IEnumerator Reload()
 	{
-		if (Bullet_Count <= 0)
-		{
-			StopCoroutine("IE_Reload");
-			StartCoroutine("IE_Reload");
-			Reloading_YN = "Y";
-		}
-	}
-
-	IEnumerator IE_Reload()
-	{
-		if (Bullet_Count <= 0)
+		if (Bullet_Count.Equals(0))
 		{
 			if (ReloadTime <= 0 && Reloading_YN.Equals("N"))
 			{
@@ -453,12 +281,12 @@ public class Shotgun_Cntr : MonoBehaviour {
 					{
 						ReloadTime = 0;
 					}
-					Text_Reload.text = ((Mathf.Round(ReloadTime * 10)) / 10).ToString();
+					Text_Reload.text = ReloadTime.ToString();
+					Text_Reload.text = ((Mathf.Round(float.Parse(Text_Reload.text) * 10)) / 10).ToString();
 
-					if (ReloadTime <= ReloadSoundTime() && ReloadComplete_YN.Equals("N"))
+					if (ReloadTime <= (Audio.clip.length - 0.5f) && ReloadComplete_YN.Equals("N"))
 					{
 						ReloadComplete_YN = "Y";
-						StopCoroutine("IE_ReloadComplete");
 						StartCoroutine("IE_ReloadComplete");
 					}
 				}
@@ -470,35 +298,19 @@ public class Shotgun_Cntr : MonoBehaviour {
 
 	IEnumerator IE_ReloadComplete()
 	{
-		if (Audio != null && Audio.clip != null)
-		{
-			Audio.Play();
-		}
-		yield return new WaitForSeconds(ReloadSoundTime());
+		Audio.Play();
+		yield return new WaitForSeconds(Audio.clip.length - 0.5f);
 
 		ResetReload();
 	}
 
-	// the reload sound (the gun's AudioSource) ends the reload
-	private float ReloadSoundTime()
-	{
-		if (Audio != null && Audio.clip != null && Audio.clip.length > 0.5f)
-		{
-			return Audio.clip.length - 0.5f;
-		}
-		return 0.5f;
-	}
-
-	// full magazine now (end of a reload, Shotgunner's ability, Shotgunner in Bot form)
 	public void ResetReload()
 	{
 		ReloadTime = 0;
-		StopCoroutine("IE_Reload");
-		StopCoroutine("IE_ReloadComplete");
+		StopCoroutine("Reload");
 		ReloadCount.SetActive(false);
 		Bullet_Count = Bullet_Count_Max;
 		Reloading_YN = "N";
-		ReloadComplete_YN = "Y";
 		Text_Reload.text = ReloadDelay.ToString();
 	}
 }
