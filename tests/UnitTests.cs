@@ -194,6 +194,20 @@ public class UnitTests
         Assert.Empty(Engine.ScriptErrors);
     }
 
+    // A broken shield takes the Defender's pad with it; its button's tween has no target left, and the stage goes on.
+    [Fact]
+    public void S6_ABrokenShieldOfAPartyDefenderLeavesTheStageRunning()
+    {
+        Game.Fresh();
+        Stage("Defender");
+        GameObject.Find("Slime_Defender").transform.Find("Shield").SendMessage("Hurt", 1e9f);
+        Game.Run(1);
+        Stage_Cntr stage = GameObject.Find("Stage_Manager").GetComponent<Stage_Cntr>();
+        float time = stage.Wave_Time;
+        Game.Run(1);
+        Assert.True(stage.Wave_Time < time);
+    }
+
     // A sensor of the missing prefabs, added as setup: a trigger that stands for an enemy's "Enemy_Trigger".
     static void EnemyTrigger(Transform near, Vector3 offset)
     {

@@ -160,8 +160,10 @@ namespace DG.Tweening
         {
             foreach (Tween t in active.ToList())
             {
-                if (t.target is UnityEngine.Object o && o == null) { t.Kill(false); continue; }
-                t.Update(t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime);
+                // a tween whose target is null or destroyed is killed; an exception in it is a script error
+                if (t is Tweener && t.target == null || t.target is UnityEngine.Object o && o == null) { t.Kill(false); continue; }
+                try { t.Update(t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime); }
+                catch (Exception e) { Engine.ScriptError(e, null); t.Kill(false); }
             }
         }
 
