@@ -22,8 +22,6 @@ namespace DG.Tweening
         { return Vector(target, duration, () => target.position, v => target.position = v, f => endValue); }
         public static Tweener DOMoveX(this Transform target, float endValue, float duration, bool snapping = false)
         { return Vector(target, duration, () => target.position, v => target.position = v, f => new Vector3(endValue, f.y, f.z)); }
-        public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
-        { return Vector(target, duration, () => target.localPosition, v => target.localPosition = v, f => endValue); }
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
         { return Vector(target, duration, () => target.localScale, v => target.localScale = v, f => endValue); }
         public static Tweener DOScale(this Transform target, float endValue, float duration)
@@ -70,18 +68,8 @@ namespace DG.Tweening
 
         public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
         { return Float(target, duration, () => target.color.a, v => target.color = new Color(target.color.r, target.color.g, target.color.b, v), endValue); }
-        public static Tweener DOColor(this SpriteRenderer target, Color endValue, float duration)
-        {
-            Color from = Color.white;
-            return DOTween.To(target, duration, () => from = target.color, t => target.color = Color.Lerp(from, endValue, t));
-        }
         public static Tweener DOFade(this Graphic target, float endValue, float duration)
         { return Float(target, duration, () => target.color.a, v => target.color = new Color(target.color.r, target.color.g, target.color.b, v), endValue); }
-        public static Tweener DOColor(this Graphic target, Color endValue, float duration)
-        {
-            Color from = Color.white;
-            return DOTween.To(target, duration, () => from = target.color, t => target.color = Color.Lerp(from, endValue, t));
-        }
         public static Tweener DOFade(this AudioSource target, float endValue, float duration)
         { return Float(target, duration, () => target.volume, v => target.volume = v, endValue); }
         public static Tweener DOValue(this Slider target, float endValue, float duration, bool snapping = false)
