@@ -1,7 +1,7 @@
 // Stand-in for the game's own server (not rebuilt): listens on http://127.0.0.1:PORT/api/ with
 // System.Net.HttpListener on a background thread, reads the form (x-www-form-urlencoded body and/or
 // query string, UTF-8), answers JSON as MyServer.UserData and prints one line per request.
-// In-process use (tests):  using (GameServerHost.Start(7123, "WELCOME=Medal_Count:100|God:3")) { ... }
+// In-process use (tests):  using (GameServerHost.Start(new GameServerOptions { Port = 7123 })) { ... }
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -18,8 +18,6 @@ public sealed class GameServerOptions
     public int Port = 7123;
     /// <summary>Coupons as key=data, e.g. "WELCOME=Medal_Count:100|Gem_Count:5|God:3".</summary>
     public string[] Coupons = new string[0];
-    /// <summary>Optional JSON file the state is read from at start and written to after each change.</summary>
-    public string DataPath;
     /// <summary>Where the one line per request goes (null: nowhere).</summary>
     public TextWriter Log = Console.Out;
 }
@@ -27,11 +25,6 @@ public sealed class GameServerOptions
 public static class GameServerHost
 {
     /// <summary>Starts listening on http://127.0.0.1:port/api/ (background thread); Dispose stops it.</summary>
-    public static IDisposable Start(int port, params string[] coupons)
-    {
-        return Start(new GameServerOptions { Port = port, Coupons = coupons ?? new string[0] });
-    }
-
     public static IDisposable Start(GameServerOptions options)
     {
         return new RunningServer(options);
@@ -53,7 +46,7 @@ namespace SlimeGameServer
 
         public RunningServer(GameServerOptions o)
         {
-            store = new Store(o.Coupons, o.DataPath);
+            store = new Store(o.Coupons);
             log = o.Log;
             listener.Prefixes.Add("http://127.0.0.1:" + o.Port + "/api/");
             listener.Start();

@@ -1,5 +1,5 @@
 // Stand-in for the game's own server (not rebuilt): the command line.
-//   dotnet run --project stubs/GameServer -- --port 7123 [--data state.json] [key=data ...]
+//   dotnet run --project stubs/GameServer -- --port 7123 [key=data ...]
 // e.g. WELCOME=Medal_Count:100|Gem_Count:5|God:3 (quote it in a shell: '|'). Ctrl+C or SIGTERM stops it.
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ namespace SlimeGameServer
 {
     internal static class Program
     {
-        const string Usage = "usage: GameServer [--port 7123] [--data PATH] [couponKey=couponData ...]";
+        const string Usage = "usage: GameServer [--port 7123] [couponKey=couponData ...]";
 
         static int Main(string[] args)
         {
@@ -24,12 +24,11 @@ namespace SlimeGameServer
                     value = a.Substring(a.IndexOf('=') + 1);
                     a = a.Substring(0, a.IndexOf('='));
                 }
-                if (a == "--port" || a == "--data")
+                if (a == "--port")
                 {
                     if (value == null && i + 1 < args.Length) value = args[++i];
                     int port;
-                    if (a == "--data" && !string.IsNullOrEmpty(value)) options.DataPath = value;
-                    else if (a == "--port" && int.TryParse(value, out port) && port > 0 && port < 65536) options.Port = port;
+                    if (int.TryParse(value, out port) && port > 0 && port < 65536) options.Port = port;
                     else { Console.Error.WriteLine(a + " needs a value\n" + Usage); return 2; }
                 }
                 else if (a == "--help" || a == "-h") { Console.WriteLine(Usage); return 0; }
@@ -43,8 +42,7 @@ namespace SlimeGameServer
             using PosixSignalRegistration term = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; stop.Set(); });
             using (GameServerHost.Start(options))
             {
-                Console.WriteLine("game server stand-in on http://127.0.0.1:" + options.Port + "/api/, " + coupons.Count + " coupon(s)"
-                    + (options.DataPath != null ? ", data " + options.DataPath : "") + "; Ctrl+C stops it");
+                Console.WriteLine("game server stand-in on http://127.0.0.1:" + options.Port + "/api/, " + coupons.Count + " coupon(s); Ctrl+C stops it");
                 stop.Wait();
             }
             Console.WriteLine("stopped");

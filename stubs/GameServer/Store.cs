@@ -1,13 +1,10 @@
 // Stand-in for the game's own server (not rebuilt): what the server keeps (users, points per rank
-// type, used coupons) and what each *.do call does, as Server_Manager_Cntr expects it. Kept in memory;
-// with a data path the state is also read at start and written (JSON) after every change.
+// type, used coupons) and what each *.do call does, as Server_Manager_Cntr expects it. Kept in memory.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 
 namespace SlimeGameServer
 {
@@ -35,14 +32,12 @@ namespace SlimeGameServer
     {
         public const string AppName = "SlimeGreatWar";
         const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
-        static readonly JsonSerializerOptions FileJson = new JsonSerializerOptions { IncludeFields = true, WriteIndented = true };
 
         readonly object gate = new object();
         readonly Dictionary<string, string> coupons = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        readonly string dataPath;
         readonly StoreData data = new StoreData();
 
-        public Store(IEnumerable<string> couponArgs, string dataPath)
+        public Store(IEnumerable<string> couponArgs)
         {
             foreach (string c in couponArgs ?? Enumerable.Empty<string>())
             {
@@ -50,9 +45,6 @@ namespace SlimeGameServer
                 if (eq <= 0) throw new ArgumentException("a coupon is key=data (e.g. WELCOME=Medal_Count:100|Gem_Count:5|God:3): " + c);
                 coupons[c.Substring(0, eq).Trim()] = c.Substring(eq + 1);
             }
-            this.dataPath = dataPath;
-            if (!string.IsNullOrEmpty(dataPath) && File.Exists(dataPath))
-                data = JsonSerializer.Deserialize<StoreData>(File.ReadAllText(dataPath), FileJson) ?? new StoreData();
         }
 
         static string Now() { return DateTime.Now.ToString(TimeFormat, CultureInfo.InvariantCulture); }
@@ -148,7 +140,6 @@ namespace SlimeGameServer
                 u.updDtm = Now();
                 note = "saved " + userData.Length + " chars";
             }
-            Save();
             Reply r = Ok();
             r.userVO = ToVO(u);
             return r;
@@ -161,7 +152,6 @@ namespace SlimeGameServer
             UserRecord u = FindUser(f["appSeq"], f["userId"]);
             if (u == null) return Fail("no such user", out note);
             u.loginDtm = Now();
-            Save();
             Reply r = Ok();
             r.userVO = ToVO(u);
             return r;
@@ -197,7 +187,6 @@ namespace SlimeGameServer
             if (p == null) data.points.Add(p = new PointRecord { appSeq = appSeq, typeSeq = typeSeq, userId = userId });
             if (changed) { p.point = point; p.seq = ++data.seq; p.updDtm = Now(); }
             p.pointData = f["pointData"] ?? "";
-            Save();
             note = "typeSeq " + typeSeq + " point " + point;
             Reply r = Ok();
             r.rankVO = Ranked(appSeq, typeSeq).First(x => x.userId == userId);
@@ -234,19 +223,10 @@ namespace SlimeGameServer
             string used = appSeq + "\n" + userId + "\n" + canonical;
             if (data.usedCoupons.Contains(used)) return Fail("coupon " + canonical + " already used", out note);
             data.usedCoupons.Add(used);
-            Save();
             note = "coupon " + canonical;
             Reply r = Ok();
             r.couponVO = new CouponVO { couponData = couponData };
             return r;
-        }
-
-        void Save()
-        {
-            if (string.IsNullOrEmpty(dataPath)) return;
-            string tmp = dataPath + ".tmp";
-            File.WriteAllText(tmp, JsonSerializer.Serialize(data, FileJson));
-            File.Move(tmp, dataPath, true);
         }
     }
 }
