@@ -6,7 +6,7 @@ using UnityEngine;
 namespace GoogleMobileAds.Api
 {
     public class AdErrorEventArgs : EventArgs { public string Message { get; set; } }
-    public class Reward : EventArgs { public string Type { get; set; } public double Amount { get; set; } }
+    public class Reward : EventArgs { }
 
     public class AdRequest
     {
@@ -18,35 +18,19 @@ namespace GoogleMobileAds.Api
         public static void Initialize(string appId) { Debug.Log("[Mobile Ads] initialized"); }
     }
 
-    public enum AdPosition { Top, Bottom, TopLeft, TopRight, BottomLeft, BottomRight, Center }
-    public class AdSize { public static readonly AdSize Banner = new AdSize(); public static readonly AdSize SmartBanner = new AdSize(); }
-
-    public class BannerView
-    {
-        public event EventHandler<EventArgs> OnAdLoaded;
-        public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
-        public void LoadAd(AdRequest request) { OnAdLoaded?.Invoke(this, EventArgs.Empty); }
-        public void Show() { Debug.Log("[Mobile Ads] banner shown"); }
-        public void Hide() { }
-        public void Destroy() { }
-    }
+    public class BannerView { }
 
     public class InterstitialAd
     {
         bool loaded;
-        public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed;
         public InterstitialAd(string adUnitId) { }
-        public void LoadAd(AdRequest request) { loaded = true; OnAdLoaded?.Invoke(this, EventArgs.Empty); }
-        public bool IsLoaded() { return loaded; }
+        public void LoadAd(AdRequest request) { loaded = true; }
         public void Show()
         {
             if (!loaded) return;
             loaded = false;
             Debug.Log("[Mobile Ads] interstitial watched");
-            OnAdOpening?.Invoke(this, EventArgs.Empty);
-            OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
-        public void Destroy() { }
     }
 
     public class RewardedAd
@@ -64,7 +48,7 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Debug.Log("[Mobile Ads] rewarded ad watched");
             OnAdOpening?.Invoke(this, EventArgs.Empty);
-            OnUserEarnedReward?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+            OnUserEarnedReward?.Invoke(this, new Reward());
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -19,41 +19,26 @@ namespace UnityEngine
     public class WWW : CustomYieldInstruction
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-        /// <summary>How long a frame waits for a reply before it goes on (real seconds).</summary>
-        public static int WaitMilliseconds = 10000;
         readonly Task<HttpResponseMessage> request;
-        string body = "", failure;
+        string body = "";
         bool finished;
 
-        public WWW(string url)
-        {
-            this.url = url;
-            request = client.GetAsync(url);
-        }
-        public WWW(string url, WWWForm form)
-        {
-            this.url = url;
-            request = client.PostAsync(url, new FormUrlEncodedContent(form.fields));
-        }
-        public string url { get; private set; }
+        public WWW(string url) { request = client.GetAsync(url); }
+        public WWW(string url, WWWForm form) { request = client.PostAsync(url, new FormUrlEncodedContent(form.fields)); }
 
-        // the loop is driven faster than real time: a frame waits here for the reply
+        // the loop is driven faster than real time: a frame waits here (up to 10 real seconds) for the reply
         void Finish()
         {
             if (finished) return;
             try
             {
-                if (!request.Wait(WaitMilliseconds)) { failure = "Request timeout"; return; }
-                HttpResponseMessage r = request.Result;
-                body = r.Content.ReadAsStringAsync().Result;
-                if (!r.IsSuccessStatusCode) failure = (int)r.StatusCode + " " + r.ReasonPhrase;
+                if (request.Wait(10000)) body = request.Result.Content.ReadAsStringAsync().Result;
             }
-            catch (AggregateException e) { failure = e.InnerException != null ? e.InnerException.Message : e.Message; }
+            catch (AggregateException) { }
             finally { finished = true; }
         }
         public bool isDone { get { Finish(); return finished; } }
         public string text { get { Finish(); return body; } }
-        public string error { get { Finish(); return failure; } }
         public override bool keepWaiting { get { return !isDone; } }
     }
 
