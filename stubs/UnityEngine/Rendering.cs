@@ -3,7 +3,6 @@
 namespace UnityEngine
 {
     public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class Sprite : Object { }
 
     public class Renderer : Component
@@ -21,24 +20,20 @@ namespace UnityEngine
     public class MeshRenderer : Renderer { }
     public class LineRenderer : Renderer
     {
-        public float startWidth = 1f, endWidth = 1f;
-        public Color startColor = Color.white, endColor = Color.white;
         readonly System.Collections.Generic.List<Vector3> positions = new System.Collections.Generic.List<Vector3> { Vector3.zero, Vector3.zero };
         public void SetPosition(int index, Vector3 position)
         {
             while (positions.Count <= index) positions.Add(Vector3.zero);
             positions[index] = position;
         }
-        [System.Obsolete] public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
-        [System.Obsolete] public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
+        [System.Obsolete] public void SetWidth(float start, float end) { }
+        [System.Obsolete] public void SetColors(Color start, Color end) { }
     }
 
     public class ParticleSystem : Component
     {
         [System.Obsolete] public float startSize = 1f;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
     }
 
     public class Camera : Behaviour
@@ -76,12 +71,8 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
-        bool playing;
-        float startedAt;
-        public bool isPlaying { get { return playing && (clip == null || Time.unscaledTime - startedAt < clip.length); } }
-        public void Play() { playing = true; startedAt = Time.unscaledTime; }
-        public void PlayOneShot(AudioClip c) { }
-        public void Stop() { playing = false; }
+        public void Play() { }
+        public void Stop() { }
     }
     public class AudioListener : Behaviour
     {

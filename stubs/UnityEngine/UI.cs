@@ -1,38 +1,14 @@
-// Stand-in for UnityEngine.UI and UnityEngine.Events, kept as state only (nothing is drawn):
-// Text, Image, Slider (clamps and fires onValueChanged), Toggle, Button (onClick), InputField,
-// ScrollRect, Canvas, CanvasGroup, and the mesh-effect base (BaseMeshEffect, VertexHelper).
+// Stand-in for UnityEngine.UI, kept as state only (nothing is drawn): Text, Image, Slider (clamps
+// its value), Toggle, Button, InputField, and the mesh-effect base (BaseMeshEffect, VertexHelper).
 using System.Collections.Generic;
-
-namespace UnityEngine.Events
-{
-    public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
-
-    public class UnityEvent
-    {
-        readonly List<UnityAction> listeners = new List<UnityAction>();
-        public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
-    }
-    public class UnityEvent<T0>
-    {
-        readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
-    }
-}
 
 namespace UnityEngine
 {
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public class Canvas : Behaviour { }
-    public class CanvasGroup : Behaviour { public float alpha = 1f; }
 }
 
 namespace UnityEngine.UI
 {
-    using UnityEngine.Events;
-
     public abstract class UIBehaviour : MonoBehaviour
     {
         public virtual bool IsActive() { return isActiveAndEnabled; }
@@ -56,36 +32,20 @@ namespace UnityEngine.UI
     }
 
     public class Selectable : UIBehaviour { }
-    public class Button : Selectable
-    {
-        public UnityEvent onClick = new UnityEvent();
-    }
+    public class Button : Selectable { }
     public class Toggle : Selectable
     {
-        public UnityEvent<bool> onValueChanged = new UnityEvent<bool>();
-        bool on = true;
-        public bool isOn
-        {
-            get { return on; }
-            set { if (on == value) return; on = value; onValueChanged.Invoke(value); }
-        }
+        public bool isOn = true;
     }
     public class Slider : Selectable
     {
-        public UnityEvent<float> onValueChanged = new UnityEvent<float>();
         public float minValue;
         public float maxValue = 1f;
         float current;
         public float value
         {
             get { return current; }
-            set
-            {
-                float v = Mathf.Clamp(value, minValue, maxValue);
-                if (current == v) return;
-                current = v;
-                onValueChanged.Invoke(v);
-            }
+            set { current = Mathf.Clamp(value, minValue, maxValue); }
         }
     }
     public class InputField : Selectable
@@ -102,7 +62,6 @@ namespace UnityEngine.UI
             }
         }
     }
-    public class ScrollRect : UIBehaviour { }
 
     public struct UIVertex
     {
