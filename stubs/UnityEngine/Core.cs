@@ -16,58 +16,46 @@ namespace UnityEngine
         public static float deltaTime { get { return inFixed ? fixedDeltaTime : frameDelta; } }
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get; private set; }
         public static int frameCount { get; private set; }
         internal static float frameDelta, fixedAccumulator, fixedTimeValue;
         internal static bool inFixed;
 
         internal static void Reset()
         {
-            timeScale = 1f; time = 0f; unscaledTime = 0f; frameDelta = 0f; fixedAccumulator = 0f; fixedTimeValue = 0f;
+            timeScale = 1f; time = 0f; frameDelta = 0f; fixedAccumulator = 0f; fixedTimeValue = 0f;
         }
         internal static void BeginFrame(float dt)
         {
             unscaledDeltaTime = dt;
             frameDelta = dt * timeScale;
             time += frameDelta;
-            unscaledTime += dt;
-            realtimeSinceStartup += dt;
             fixedAccumulator += frameDelta;
             frameCount++;
         }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Log, Exception }
 
     public static class Debug
     {
         /// <summary>Where the log goes (the console by default).</summary>
         public static Action<LogType, string> Sink = (type, text) => Console.WriteLine(type == LogType.Log ? text : type + ": " + text);
         public static void Log(object message) { Sink(LogType.Log, message == null ? "Null" : message.ToString()); }
-        public static void Log(object message, Object context) { Log(message); }
-        public static void LogWarning(object message) { Sink(LogType.Warning, message + ""); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Sink(LogType.Error, message + ""); }
-        public static void LogError(object message, Object context) { LogError(message); }
         public static void LogException(Exception exception) { Sink(LogType.Exception, exception.ToString()); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
     }
 
     public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
 
     public static class Application
     {
         public static SystemLanguage systemLanguage = SystemLanguage.English;
-        public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static int targetFrameRate = -1;
-        public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "SlimeGreatWar");
         /// <summary>The URLs opened (each is also printed).</summary>
         public static readonly List<string> OpenedURLs = new List<string>();
 
         public static void OpenURL(string url) { OpenedURLs.Add(url); Debug.Log("[Application] OpenURL " + url); }
-        public static void Quit() { Debug.Log("[Application] Quit"); }
         [Obsolete] public static string loadedLevelName { get { return Engine.SceneName; } }
         [Obsolete] public static AsyncOperation LoadLevelAsync(string name) { return SceneManagement.SceneManager.LoadSceneAsync(name); }
     }
@@ -111,7 +99,6 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
         public static Object Load(string path) { return Load(path, typeof(Object)); }
-        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type type)
         {
             string key = (type == typeof(Object) ? "GameObject" : type.Name) + ":" + path;
@@ -142,9 +129,6 @@ namespace UnityEngine
     public struct LayerMask
     {
         static string[] names;
-        public int value;
-        public static implicit operator int(LayerMask m) { return m.value; }
-        public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
 
         // the project's layer table: "index name" lines in ProjectSettings/Layers.txt
         static string[] Names()
@@ -162,13 +146,6 @@ namespace UnityEngine
             return names;
         }
         public static int NameToLayer(string layerName) { return Array.IndexOf(Names(), layerName); }
-        public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? Names()[layer] ?? "" : ""; }
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
-            return mask;
-        }
     }
 
     public class AsyncOperation : YieldInstruction, StandIn.IWait
@@ -176,30 +153,24 @@ namespace UnityEngine
         internal float progressValue;
         internal bool doneFlag;
         internal string scene;
-        public bool allowSceneActivation = true;
         public float progress { get { return progressValue; } }
-        public bool isDone { get { return doneFlag; } }
         bool StandIn.IWait.Ready() { return doneFlag; }
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
-
     public static class SceneManager
     {
         static readonly List<AsyncOperation> loading = new List<AsyncOperation>();
 
         public static void LoadScene(string sceneName) { Engine.RequestLoad(sceneName); }
-        public static void LoadScene(string sceneName, LoadSceneMode mode) { LoadScene(sceneName); }
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             var op = new AsyncOperation { scene = sceneName };
             loading.Add(op);
             return op;
         }
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return LoadSceneAsync(sceneName); }
 
         // an asynchronous load takes half a second of real time, then the scene loads at the end of a frame
         internal static void AdvanceAsync()
@@ -207,7 +178,7 @@ namespace UnityEngine.SceneManagement
             foreach (AsyncOperation op in loading.ToList())
             {
                 op.progressValue = Math.Min(0.9f, op.progressValue + Time.unscaledDeltaTime * 1.8f);
-                if (op.progressValue < 0.9f || !op.allowSceneActivation) continue;
+                if (op.progressValue < 0.9f) continue;
                 loading.Remove(op);
                 op.progressValue = 1f;
                 op.doneFlag = true;

@@ -1,6 +1,6 @@
 // Stand-in for Unity's 2D physics (no physics engine): colliders as boxes and circles at their
 // transform's position x scale with offset, ray and overlap queries filtered by layer mask, bodies
-// moved by velocity and gravity and kept out of solid colliders, and trigger and collision messages.
+// moved by velocity and gravity and kept out of solid colliders, and trigger messages.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,8 +8,6 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-    public enum ForceMode2D { Force, Impulse }
-
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
@@ -17,11 +15,10 @@ namespace UnityEngine
         public bool freezeRotation;
         internal bool sleeping;
         public bool isKinematic;
-        public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
-        public void AddForce(Vector2 force, ForceMode2D mode)
+        public void AddForce(Vector2 force)
         {
             sleeping = false;
-            velocity += mode == ForceMode2D.Impulse ? force : force * Time.fixedDeltaTime;
+            velocity += force * Time.fixedDeltaTime;
         }
         public void Sleep() { sleeping = true; velocity = Vector2.zero; }
         public void WakeUp() { sleeping = false; }
@@ -69,19 +66,11 @@ namespace UnityEngine
         }
     }
 
-    public class Collision2D
-    {
-        internal Collider2D other;
-        public Collider2D collider { get { return other; } }
-        public GameObject gameObject { get { return other.gameObject; } }
-        public Transform transform { get { return other.transform; } }
-    }
-
     public struct RaycastHit2D
     {
         internal Collider2D hitCollider;
-        public Vector2 point, normal;
-        public float distance, fraction;
+        public Vector2 point;
+        public float distance;
         public Collider2D collider { get { return hitCollider; } }
         public Transform transform
         {
@@ -103,18 +92,14 @@ namespace UnityEngine
         static readonly HashSet<Tuple<Collider2D, Collider2D>> ignoredPairs = new HashSet<Tuple<Collider2D, Collider2D>>();
         static HashSet<Tuple<Collider2D, Collider2D>> touching = new HashSet<Tuple<Collider2D, Collider2D>>();
 
-        public static void IgnoreLayerCollision(int layer1, int layer2) { IgnoreLayerCollision(layer1, layer2, true); }
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore)
         {
             if (layer1 < 0 || layer2 < 0 || layer1 > 31 || layer2 > 31) return;
             ignoredLayers[layer1, layer2] = ignoredLayers[layer2, layer1] = ignore;
         }
-        public static void IgnoreCollision(Collider2D a, Collider2D b) { IgnoreCollision(a, b, true); }
-        public static void IgnoreCollision(Collider2D a, Collider2D b, bool ignore)
+        public static void IgnoreCollision(Collider2D a, Collider2D b)
         {
-            var k1 = Tuple.Create(a, b); var k2 = Tuple.Create(b, a);
-            if (ignore) { ignoredPairs.Add(k1); ignoredPairs.Add(k2); }
-            else { ignoredPairs.Remove(k1); ignoredPairs.Remove(k2); }
+            ignoredPairs.Add(Tuple.Create(a, b)); ignoredPairs.Add(Tuple.Create(b, a));
         }
 
         static IEnumerable<Collider2D> Colliders()
@@ -158,15 +143,12 @@ namespace UnityEngine
         }
 
         // ---- queries ----
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) { return Raycast(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction, distance, DefaultRaycastLayers); }
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
             RaycastHit2D[] hits = RaycastAll(origin, direction, distance, layerMask);
             return hits.Length > 0 ? hits[0] : new RaycastHit2D();
         }
         public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction) { return RaycastAll(origin, direction, float.PositiveInfinity, DefaultRaycastLayers); }
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance) { return RaycastAll(origin, direction, distance, DefaultRaycastLayers); }
         public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 direction, float distance, int layerMask)
         {
             Vector2 d = direction.normalized;
@@ -174,20 +156,16 @@ namespace UnityEngine
             foreach (Collider2D c in Colliders())
             {
                 if (!InMask(c, layerMask)) continue;
-                float t; Vector2 normal;
-                if (!Ray(c, origin, d, out t, out normal) || t > distance) continue;
-                hits.Add(new RaycastHit2D
-                {
-                    hitCollider = c, point = origin + d * t, normal = normal, distance = t,
-                    fraction = float.IsInfinity(distance) ? 0f : t / Math.Max(distance, 1e-6f)
-                });
+                float t;
+                if (!Ray(c, origin, d, out t) || t > distance) continue;
+                hits.Add(new RaycastHit2D { hitCollider = c, point = origin + d * t, distance = t });
             }
             return hits.OrderBy(h => h.distance).ToArray();
         }
 
-        static bool Ray(Collider2D c, Vector2 o, Vector2 d, out float t, out Vector2 normal)
+        static bool Ray(Collider2D c, Vector2 o, Vector2 d, out float t)
         {
-            normal = -d; t = 0f;
+            t = 0f;
             if (Contains(c, o)) return true;
             if (c.IsCircle)
             {
@@ -196,9 +174,7 @@ namespace UnityEngine
                 float disc = b * b - cc;
                 if (cc > 0f && b > 0f || disc < 0f) return false;
                 t = -b - (float)Math.Sqrt(disc);
-                if (t < 0f) return false;
-                normal = (o + d * t - c.Center).normalized;
-                return true;
+                return t >= 0f;
             }
             Vector2 min, max; c.Box(out min, out max);
             float tmin = 0f, tmax = float.PositiveInfinity;
@@ -207,9 +183,8 @@ namespace UnityEngine
                 float oi = o[i], di = d[i], lo = min[i], hi = max[i];
                 if (Math.Abs(di) < 1e-8f) { if (oi < lo || oi > hi) return false; continue; }
                 float t1 = (lo - oi) / di, t2 = (hi - oi) / di;
-                Vector2 n = i == 0 ? new Vector2(-1f, 0f) : new Vector2(0f, -1f);
-                if (t1 > t2) { float s = t1; t1 = t2; t2 = s; n = -n; }
-                if (t1 > tmin) { tmin = t1; normal = n; }
+                if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
+                tmin = Math.Max(tmin, t1);
                 tmax = Math.Min(tmax, t2);
                 if (tmin > tmax) return false;
             }
@@ -217,7 +192,6 @@ namespace UnityEngine
             return true;
         }
 
-        public static Collider2D[] OverlapCircleAll(Vector2 point, float radius) { return OverlapCircleAll(point, radius, DefaultRaycastLayers); }
         public static Collider2D[] OverlapCircleAll(Vector2 point, float radius, int layerMask)
         {
             return Colliders().Where(c => InMask(c, layerMask) && (c.IsCircle
@@ -240,8 +214,6 @@ namespace UnityEngine
                 return amin.x <= bmax.x && amax.x >= bmin.x && amin.y <= bmax.y && amax.y >= bmin.y;
             }).ToArray();
         }
-        public static Collider2D OverlapPoint(Vector2 point) { return OverlapPoint(point, DefaultRaycastLayers); }
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask) { return Colliders().FirstOrDefault(c => InMask(c, layerMask) && Contains(c, point)); }
 
         // ---- the fixed step ----
         static bool Ignored(Collider2D a, Collider2D b)
@@ -269,47 +241,36 @@ namespace UnityEngine
                     Collider2D a = all[i], b = all[j];
                     Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
                     if (ra == null && rb == null || ra == rb || Ignored(a, b) || !Overlaps(a, b)) continue;
-                    bool trigger = a.isTrigger || b.isTrigger;
-                    if (!trigger) Separate(a, ra, b, rb);
+                    if (!a.isTrigger && !b.isTrigger) { Separate(a, ra, b, rb); continue; }
                     var key = Tuple.Create(a, b);
                     now.Add(key);
-                    bool was = touching.Contains(key);
-                    string stage = was ? "Stay" : "Enter";
-                    events.Add(() => Notify(a, b, trigger, stage));
+                    string stage = touching.Contains(key) ? "Stay" : "Enter";
+                    events.Add(() => Notify(a, b, stage));
                 }
             foreach (var key in touching)
                 if (!now.Contains(key) && !key.Item1.destroyed && !key.Item2.destroyed)
                 {
                     var k = key;
-                    bool trigger = k.Item1.isTrigger || k.Item2.isTrigger;
-                    events.Add(() => Notify(k.Item1, k.Item2, trigger, "Exit"));
+                    events.Add(() => Notify(k.Item1, k.Item2, "Exit"));
                 }
             touching = now;
             foreach (Action e in events) e();
         }
 
-        static void Notify(Collider2D a, Collider2D b, bool trigger, string stage)
+        static void Notify(Collider2D a, Collider2D b, string stage)
         {
-            if (trigger)
-            {
-                Deliver(a, "OnTrigger" + stage + "2D", b);
-                Deliver(b, "OnTrigger" + stage + "2D", a);
-            }
-            else
-            {
-                Deliver(a, "OnCollision" + stage + "2D", new Collision2D { other = b });
-                Deliver(b, "OnCollision" + stage + "2D", new Collision2D { other = a });
-            }
+            Deliver(a, "OnTrigger" + stage + "2D", b);
+            Deliver(b, "OnTrigger" + stage + "2D", a);
         }
 
         // to the collider's object, and to its body's object where that is another
         static void Deliver(Collider2D self, string message, object arg)
         {
             if (self.destroyed || !self.gameObject.activeInHierarchy) return;
-            Messages.Send(self.gameObject, message, arg, true, SendMessageOptions.DontRequireReceiver);
+            Messages.Send(self.gameObject, message, arg, true, false);
             Rigidbody2D r = self.attachedRigidbody;
             if (r != null && r.gameObject != self.gameObject)
-                Messages.Send(r.gameObject, message, arg, true, SendMessageOptions.DontRequireReceiver);
+                Messages.Send(r.gameObject, message, arg, true, false);
         }
 
         // a dynamic body is pushed out of a solid collider along the shallower axis

@@ -13,7 +13,7 @@ namespace UnityEngine.StandIn
         const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         static readonly Dictionary<Type, FieldInfo[]> fieldCache = new Dictionary<Type, FieldInfo[]>();
 
-        // the fields Unity's serializer keeps: public or [SerializeField], not static, readonly or [NonSerialized]
+        // the fields Unity's serializer keeps: public, not static, readonly or [NonSerialized]
         internal static FieldInfo[] SerializedFields(Type type)
         {
             FieldInfo[] fields;
@@ -24,14 +24,14 @@ namespace UnityEngine.StandIn
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
                     if (f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
-                    if (engine || f.IsPublic || f.IsDefined(typeof(SerializeField), false)) list.Add(f);
+                    if (engine || f.IsPublic) list.Add(f);
                 }
             fields = list.ToArray();
             fieldCache[type] = fields;
             return fields;
         }
 
-        internal static Object Clone(Object original, Transform parent, bool worldSpace, Tuple<Vector3, Quaternion> placement)
+        internal static Object Clone(Object original)
         {
             if (ReferenceEquals(original, null) || original.destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
@@ -46,19 +46,6 @@ namespace UnityEngine.StandIn
             var pairs = new List<KeyValuePair<Component, Component>>();
             GameObject clone = CopyTree(source, map, pairs);
             clone.name = source.name + "(Clone)";
-            Transform t = clone.transform;
-            if (parent != null)
-            {
-                t.parentTransform = parent;
-                parent.children.Add(t);
-                parent.childNamesSeen.Add(clone.name);
-                if (worldSpace && placement == null)
-                {
-                    t.position = source.transform.position;
-                    t.rotation = source.transform.rotation;
-                }
-            }
-            if (placement != null) { t.position = placement.Item1; t.rotation = placement.Item2; }
             foreach (var p in pairs)
                 foreach (FieldInfo f in SerializedFields(p.Key.GetType()))
                     f.SetValue(p.Value, Remap(f.GetValue(p.Key), map));
@@ -84,10 +71,6 @@ namespace UnityEngine.StandIn
             Transform st = src.transform, t = g.transform;
             map[st] = t;
             t.localPos = st.localPos; t.localRot = st.localRot; t.localScl = st.localScl;
-            if (st is RectTransform sr && t is RectTransform r)
-            {
-                r.sizeDelta = sr.sizeDelta;
-            }
             foreach (string n in st.childNamesSeen) t.childNamesSeen.Add(n);
             foreach (Component c in src.components)
             {

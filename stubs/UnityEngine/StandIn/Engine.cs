@@ -13,7 +13,7 @@ namespace UnityEngine.StandIn
     {
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Component> behaviours = new List<Component>();
-        static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
+        static readonly List<Object> pendingDestroys = new List<Object>();
         static readonly HashSet<string> destroyedNames = new HashSet<string>();
         static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
         static List<Component> deferredAwakes;
@@ -57,7 +57,7 @@ namespace UnityEngine.StandIn
         static void LoadNow(string scene)
         {
             if (!sceneBuilders.ContainsKey(scene)) throw new ArgumentException("Scene '" + scene + "' couldn't be loaded because it has not been added to the build settings");
-            foreach (GameObject g in objects.Where(o => o.transform.parentTransform == null && !o.dontDestroyOnLoad && !o.isAsset).ToList())
+            foreach (GameObject g in objects.Where(o => o.transform.parentTransform == null && !o.isAsset).ToList())
                 DestroyNow(g);
             destroyedNames.Clear();
             absent.Clear();
@@ -229,10 +229,7 @@ namespace UnityEngine.StandIn
         }
 
         // ---- destroy ----
-        internal static void ScheduleDestroy(Object obj, float t)
-        {
-            pendingDestroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
-        }
+        internal static void ScheduleDestroy(Object obj) { pendingDestroys.Add(obj); }
 
         public static void DestroyNow(Object obj)
         {
@@ -267,7 +264,7 @@ namespace UnityEngine.StandIn
             {
                 if (c.go.activeInHierarchy) Disable(c);
                 if (c.awoken) Messages.Invoke(c, "OnDestroy");
-                if (c is MonoBehaviour mb) { Coroutines.StopAll(mb); Invokes.Cancel(mb, null); }
+                if (c is MonoBehaviour mb) { Coroutines.StopAll(mb); Invokes.Cancel(mb); }
                 behaviours.Remove(c);
             }
             c.destroyed = true;
@@ -343,16 +340,6 @@ namespace UnityEngine.StandIn
             return g;
         }
 
-        internal static Type FindType(string name)
-        {
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(name, false);
-                if (t != null) return t;
-            }
-            return null;
-        }
-
         // ---- the frame loop ----
         /// <summary>One frame of dt seconds of real time.</summary>
         public static void Frame(float dt)
@@ -365,7 +352,6 @@ namespace UnityEngine.StandIn
                 Time.fixedTimeValue += Time.fixedDeltaTime;
                 foreach (Component c in Runnable()) Messages.Invoke(c, "FixedUpdate");
                 Physics2D.Step(Time.fixedDeltaTime);
-                Coroutines.Resume(Coroutines.Phase.Fixed);
             }
             Time.inFixed = false;
             foreach (Component c in behaviours.ToList())
@@ -391,11 +377,10 @@ namespace UnityEngine.StandIn
 
         static void EndOfFrame()
         {
-            foreach (var d in pendingDestroys.ToList())
+            foreach (Object d in pendingDestroys.ToList())
             {
-                if (d.Value > Time.time) continue;
                 pendingDestroys.Remove(d);
-                DestroyNow(d.Key);
+                DestroyNow(d);
             }
             SceneManagement.SceneManager.AdvanceAsync();
             if (pendingScene != null)

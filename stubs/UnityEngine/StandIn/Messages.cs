@@ -84,9 +84,7 @@ namespace UnityEngine.StandIn
             if (result is IEnumerator e && c is MonoBehaviour mb && !c.destroyed) Coroutines.Start(mb, e, null);
         }
 
-        internal static bool Has(Component c, string name) { return !c.EngineOwned && Candidates(c.GetType(), name).Length > 0; }
-
-        internal static void Send(GameObject go, string name, object arg, bool hasArg, SendMessageOptions options)
+        internal static void Send(GameObject go, string name, object arg, bool hasArg, bool requireReceiver)
         {
             if (go == null || !go.activeInHierarchy) return;
             bool received = false;
@@ -99,7 +97,7 @@ namespace UnityEngine.StandIn
                 object result = Call(c, m, arg, hasArg);
                 if (result is IEnumerator e && c is MonoBehaviour mb) Coroutines.Start(mb, e, null);
             }
-            if (!received && options == SendMessageOptions.RequireReceiver)
+            if (!received && requireReceiver)
                 Debug.LogError("SendMessage " + name + " has no receiver! (" + go.name + ")");
         }
     }
@@ -108,7 +106,7 @@ namespace UnityEngine.StandIn
 
     internal static class Coroutines
     {
-        internal enum Phase { Update, Fixed, EndOfFrame }
+        internal enum Phase { Update, EndOfFrame }
         static readonly List<Coroutine> running = new List<Coroutine>();
 
         internal static void Clear() { running.Clear(); }
@@ -116,7 +114,7 @@ namespace UnityEngine.StandIn
         internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string name)
         {
             if (routine == null) return null;
-            var co = new Coroutine { owner = owner, name = name, root = routine };
+            var co = new Coroutine { owner = owner, name = name };
             co.stack.Push(routine);
             if (owner.destroyed || owner.go == null || !owner.go.activeInHierarchy)
             {
@@ -151,9 +149,7 @@ namespace UnityEngine.StandIn
                 co.phase = Phase.Update;
                 co.frame = Time.frameCount;
                 if (y is WaitForSeconds ws) co.until = Time.time + ws.seconds;
-                else if (y is WaitForSecondsRealtime wr) co.until = Time.realtimeSinceStartup + wr.waitTime;
                 else if (y is WaitForEndOfFrame) co.phase = Phase.EndOfFrame;
-                else if (y is WaitForFixedUpdate) co.phase = Phase.Fixed;
                 return;
             }
         }
@@ -166,7 +162,6 @@ namespace UnityEngine.StandIn
             object y = co.wait;
             if (y == null) return phase != Phase.Update || Time.frameCount > co.frame;
             if (y is WaitForSeconds) return phase == Phase.Update && Time.time >= co.until - 1e-5f;
-            if (y is WaitForSecondsRealtime) return phase == Phase.Update && Time.realtimeSinceStartup >= co.until - 1e-5f;
             if (y is Coroutine other) return other.done;
             if (y is IWait w) return w.Ready();
             if (y is CustomYieldInstruction cy) return !cy.keepWaiting;
@@ -186,11 +181,6 @@ namespace UnityEngine.StandIn
         {
             foreach (Coroutine co in running.Where(c => c.owner == (object)owner && c.name == name).ToList()) Finish(co);
         }
-        internal static void Stop(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (Coroutine co in running.Where(c => c.owner == (object)owner && c.root == routine).ToList()) Finish(co);
-        }
-        internal static void Stop(MonoBehaviour owner, Coroutine routine) { if (routine != null) Finish(routine); }
         internal static void StopAll(MonoBehaviour owner)
         {
             foreach (Coroutine co in running.Where(c => c.owner == (object)owner).ToList()) Finish(co);
@@ -199,29 +189,22 @@ namespace UnityEngine.StandIn
 
     internal static class Invokes
     {
-        class Pending { public MonoBehaviour owner; public string name; public float at; public float repeat; }
+        class Pending { public MonoBehaviour owner; public string name; public float at; }
         static readonly List<Pending> pending = new List<Pending>();
 
         internal static void Clear() { pending.Clear(); }
-        internal static void Add(MonoBehaviour owner, string name, float time, float repeat)
+        internal static void Add(MonoBehaviour owner, string name, float time)
         {
-            pending.Add(new Pending { owner = owner, name = name, at = Time.time + time, repeat = repeat });
+            pending.Add(new Pending { owner = owner, name = name, at = Time.time + time });
         }
-        internal static void Cancel(MonoBehaviour owner, string name)
-        {
-            pending.RemoveAll(p => p.owner == (object)owner && (name == null || p.name == name));
-        }
-        internal static bool IsInvoking(MonoBehaviour owner, string name)
-        {
-            return pending.Any(p => p.owner == (object)owner && (name == null || p.name == name));
-        }
+        internal static void Cancel(MonoBehaviour owner) { pending.RemoveAll(p => p.owner == (object)owner); }
         internal static void Run()
         {
             foreach (Pending p in pending.OrderBy(p => p.at).ToList())
             {
                 if (!pending.Contains(p) || p.at > Time.time + 1e-5f) continue;
                 if (p.owner.destroyed) { pending.Remove(p); continue; }
-                if (p.repeat > 0f) p.at += p.repeat; else pending.Remove(p);
+                pending.Remove(p);
                 MethodInfo m = Messages.FindMethod(p.owner.GetType(), p.name);
                 if (m == null) { Debug.LogError("Trying to Invoke method: " + p.owner.GetType().Name + "." + p.name + " couldn't be called."); continue; }
                 if (!p.owner.go.activeInHierarchy) continue;
@@ -239,7 +222,6 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal string name;
-        internal IEnumerator root;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object wait;
         internal float until;
@@ -248,14 +230,7 @@ namespace UnityEngine
         internal bool done;
     }
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        public float waitTime;
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting { get { return false; } }  // the loop waits on realtimeSinceStartup
-    }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
