@@ -82,17 +82,13 @@ namespace GooglePlayGames
         {
             public string Filename { get; set; }
             public bool IsOpen { get; set; }
-            public string Description { get; set; }
-            public TimeSpan TotalTimePlayed { get; set; }
-            public DateTime LastModifiedTimestamp { get; set; }
         }
         static string PathOf(string name) { return Path.Combine(PlayGamesPlatform.SavedGamesFolder, name + ".sav"); }
 
         public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
             if (!platform.user.signedIn) { callback(SavedGameRequestStatus.AuthenticationError, null); return; }
-            string p = PathOf(filename);
-            callback(SavedGameRequestStatus.Success, new Metadata { Filename = filename, IsOpen = true, LastModifiedTimestamp = File.Exists(p) ? File.GetLastWriteTime(p) : DateTime.MinValue });
+            callback(SavedGameRequestStatus.Success, new Metadata { Filename = filename, IsOpen = true });
         }
         public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
@@ -113,7 +109,7 @@ namespace GooglePlayGames
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+    public enum DataSource { ReadCacheOrNetwork }
     public class PlayGamesClientConfiguration
     {
         public class Builder
@@ -126,15 +122,12 @@ namespace GooglePlayGames.BasicApi
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-    public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
-    public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged, UseManual, UseLastKnownGood, UseMostRecentlySaved }
+    public enum SavedGameRequestStatus { Success = 1, AuthenticationError = -3, BadInputError = -4 }
+    public enum ConflictResolutionStrategy { UseLongestPlaytime }
     public interface ISavedGameMetadata
     {
         bool IsOpen { get; }
         string Filename { get; }
-        string Description { get; }
-        TimeSpan TotalTimePlayed { get; }
-        DateTime LastModifiedTimestamp { get; }
     }
     public interface ISavedGameClient
     {
@@ -144,14 +137,11 @@ namespace GooglePlayGames.BasicApi.SavedGame
     }
     public struct SavedGameMetadataUpdate
     {
-        public string Description;
-        public TimeSpan? PlayedTime;
         public class Builder
         {
-            SavedGameMetadataUpdate update;
-            public Builder WithUpdatedDescription(string description) { update.Description = description; return this; }
-            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime) { update.PlayedTime = newPlayedTime; return this; }
-            public SavedGameMetadataUpdate Build() { return update; }
+            public Builder WithUpdatedDescription(string description) { return this; }
+            public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime) { return this; }
+            public SavedGameMetadataUpdate Build() { return new SavedGameMetadataUpdate(); }
         }
     }
 }

@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         public AndroidJavaObject(string className, params object[] args) { throw new Exception("AndroidJavaObject: JNI is only available on Android"); }
         public T Call<T>(string methodName, params object[] args) { throw new Exception("JNI is only available on Android"); }
-        public void Call(string methodName, params object[] args) { throw new Exception("JNI is only available on Android"); }
         public T GetStatic<T>(string fieldName) { throw new Exception("JNI is only available on Android"); }
     }
     public class AndroidJavaClass : AndroidJavaObject

@@ -17,12 +17,12 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static int frameCount { get; private set; }
-        internal static float frameDelta, fixedAccumulator, fixedTimeValue;
+        internal static float frameDelta, fixedAccumulator;
         internal static bool inFixed;
 
         internal static void Reset()
         {
-            timeScale = 1f; time = 0f; frameDelta = 0f; fixedAccumulator = 0f; fixedTimeValue = 0f;
+            timeScale = 1f; time = 0f; frameDelta = 0f; fixedAccumulator = 0f;
         }
         internal static void BeginFrame(float dt)
         {

@@ -19,7 +19,6 @@ namespace UnityEngine
         /// <summary>The prefs file; setting it loads what the file holds (null: kept in memory only).</summary>
         public static string FilePath
         {
-            get { return filePath; }
             set
             {
                 filePath = value;
@@ -42,11 +41,8 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static int GetInt(string key) { return Get(key, 0); }
-        public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public static float GetFloat(string key) { return Get(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static string GetString(string key) { return Get(key, ""); }
-        public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteKey(string key) { if (values.Remove(key)) dirty = true; }
         public static void DeleteAll() { values.Clear(); dirty = true; }
@@ -61,6 +57,5 @@ namespace UnityEngine
         }
         /// <summary>What the store holds (for the host's prefs command; Unity has no such call).</summary>
         public static IEnumerable<KeyValuePair<string, object>> Entries() { return new SortedDictionary<string, object>(values, System.StringComparer.Ordinal); }
-        public static object Value(string key) { object v; return values.TryGetValue(key, out v) ? v : null; }
     }
 }

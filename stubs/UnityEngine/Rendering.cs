@@ -2,7 +2,6 @@
 // nothing is drawn or heard.
 namespace UnityEngine
 {
-    public class Texture : Object { }
     public class Sprite : Object { }
 
     public class Renderer : Component

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+    public enum TextAnchor { MiddleLeft, MiddleRight }
 }
 
 namespace UnityEngine.UI
@@ -18,26 +18,24 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
     }
-    public class MaskableGraphic : Graphic { }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
         public int fontSize = 14;
         public TextAnchor alignment;
     }
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite;
     }
 
-    public class Selectable : UIBehaviour { }
-    public class Button : Selectable { }
-    public class Toggle : Selectable
+    public class Button : UIBehaviour { }
+    public class Toggle : UIBehaviour
     {
         public bool isOn = true;
     }
-    public class Slider : Selectable
+    public class Slider : UIBehaviour
     {
         public float minValue;
         public float maxValue = 1f;
@@ -48,7 +46,7 @@ namespace UnityEngine.UI
             set { current = Mathf.Clamp(value, minValue, maxValue); }
         }
     }
-    public class InputField : Selectable
+    public class InputField : UIBehaviour
     {
         public Text textComponent;
         string current = "";

@@ -126,7 +126,7 @@ namespace UnityEngine.StandIn
                 }
             }
         }
-        static bool IsArt(Type t) { return t == typeof(Sprite) || t == typeof(AudioClip) || typeof(Texture).IsAssignableFrom(t); }
+        static bool IsArt(Type t) { return t == typeof(Sprite) || t == typeof(AudioClip); }
         static Object BlankAsset(Type t, string name)
         {
             var o = (Object)Activator.CreateInstance(t, true);
@@ -148,7 +148,7 @@ namespace UnityEngine.StandIn
         {
             if (type == typeof(Collider2D)) type = typeof(BoxCollider2D);
             else if (type == typeof(Renderer)) type = typeof(SpriteRenderer);
-            else if (type == typeof(UI.Graphic) || type == typeof(UI.MaskableGraphic)) type = typeof(UI.Image);
+            else if (type == typeof(UI.Graphic)) type = typeof(UI.Image);
             else if (type == typeof(Behaviour) || type == typeof(Component)) return null;
             // a script named as a prefab's script is that prefab's: another object that lacks it has none
             if (prefabOwned.Contains(type)) return null;
@@ -349,7 +349,6 @@ namespace UnityEngine.StandIn
             while (Time.fixedAccumulator >= Time.fixedDeltaTime && Time.timeScale > 0f)
             {
                 Time.fixedAccumulator -= Time.fixedDeltaTime;
-                Time.fixedTimeValue += Time.fixedDeltaTime;
                 foreach (Component c in Runnable()) Messages.Invoke(c, "FixedUpdate");
                 Physics2D.Step(Time.fixedDeltaTime);
             }
