@@ -195,7 +195,7 @@ public class UnitTests
 
     // A broken shield takes the Defender's pad with it; its button's tween has no target left, and the stage goes on.
     [Fact]
-    public void S6_ABrokenShieldOfAPartyDefenderLeavesTheStageRunning()
+    public void S9_ABrokenShieldOfAPartyDefenderLeavesTheStageRunning()
     {
         Game.Fresh();
         Stage("Defender");
