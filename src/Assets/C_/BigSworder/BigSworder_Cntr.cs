@@ -384,6 +384,7 @@ public class BigSworder_Cntr : Slime_Class {
 	public void BigSwordRelease(){
 		if (Damage_YN.Equals ("Y")) {
 			if (DamageTime > DamageDelay) {
+				DamageTime = 0f;
 				Collider2D[] colliders = Physics2D.OverlapBoxAll (new Vector2(Sword_Center.transform.position.x, Sword_Center.transform.position.y), BIGSWORDC.Sword_Range, 0.0f, layerMask);
 					foreach(Collider2D collider in colliders) {
                     if (collider.tag.Equals("Enemy"))
