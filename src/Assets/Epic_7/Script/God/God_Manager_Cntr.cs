@@ -391,7 +391,7 @@ public partial class God_Manager_Cntr : MonoBehaviour {
 	public static void GetGodExp (){
 		int God_No = ObscuredPrefs.GetInt ("Selected_God_No");
 
-		ObscuredPrefs.SetInt ("God_" + God_No + "_Exp", ObscuredPrefs.GetInt ("Selected_Stage"));
+		ObscuredPrefs.SetInt ("God_" + God_No + "_Exp", ObscuredPrefs.GetInt ("God_" + God_No + "_Exp") + ObscuredPrefs.GetInt ("Selected_Stage"));
 
 		if (ObscuredPrefs.GetInt ("God_" + God_No + "_Exp") >= ObscuredPrefs.GetInt ("God_" + God_No + "_Level") * Data_Manager_Cntr.God_Level_Exp_Int) {
 			//levelup, return the exp
