@@ -14,6 +14,7 @@ public class Missile_Manager_Cntr : MonoBehaviour
     private Vector3 Origin_SlimeMissile_BotGun_LocalPosition;
     private Vector3 Origin_SlimeMissile_Dot_LocalPosition;
     private Vector3 Origin_SlimeMissile_Dot2_LocalPosition;
+    private Vector3 Origin_SlimeMissile_Dot2_Dragon_LocalPosition;
     private Vector3 Origin_EnemyBot_Gun_LocalPosition;
     private Vector3 Origin_EnemyBot_Bazooka_LocalPosition;
     private Vector3 Origin_EnemyBot_Bow_LocalPosition;
@@ -297,7 +298,7 @@ public class Missile_Manager_Cntr : MonoBehaviour
                 if (StackSlimeMissle_Dot2_Dragon.Count < 1)
                 {
                     Missile = Instantiate(Resources.Load("Prefab/Slimes/Dot2_Dragon_Bullet") as GameObject);
-                    Origin_SlimeMissile_Dot2_LocalPosition = Missile.transform.Find("Target_Position").transform.localPosition;
+                    Origin_SlimeMissile_Dot2_Dragon_LocalPosition = Missile.transform.Find("Target_Position").transform.localPosition;
                 }
                 else
                 {
@@ -315,7 +316,7 @@ public class Missile_Manager_Cntr : MonoBehaviour
                 Missile.transform.eulerAngles = Missile_Angle;
                 Missile.GetComponent<SpriteRenderer>().sprite = (Sprite)HS_Sprite_Dot2["Sprite_Dot2_" + Dot_No];
 
-                Missile.transform.Find("Target_Position").transform.localPosition = Origin_SlimeMissile_Dot2_LocalPosition;
+                Missile.transform.Find("Target_Position").transform.localPosition = Origin_SlimeMissile_Dot2_Dragon_LocalPosition;
                 Missile.transform.Find("Target_Position").transform.localPosition = new Vector3(Missile.transform.Find("Target_Position").transform.localPosition.x * (0.35F / Missile.transform.localScale.x), 0, 0);
 
                 Missile.SetActive(true);
