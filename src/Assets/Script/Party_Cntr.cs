@@ -112,6 +112,10 @@ public class Party_Cntr : MonoBehaviour
         Sound_Manager = GameObject.Find("Sound_Manager");
 
         aiming = GameObject.Find("Aiming");
+        if (aiming != null)
+        {
+            aiming_SpriteRenderer = aiming.GetComponent<SpriteRenderer>();
+        }
         Range_Max = GameObject.Find("Gun_Range_Max");
         Party = GameObject.Find("Party_Manager");
 
@@ -1122,11 +1126,11 @@ public class Party_Cntr : MonoBehaviour
             {
                 Snipergun.SendMessage("AimingStart", FireAndStop);
 
-                if (FireAndStop == "Start" && GameObject.Find(Now_Selected_Slime.ToString()) != null)
+                if (FireAndStop == "Start" && GameObject.Find(Now_Selected_Slime.name) != null)
                 {
                     Now_Selected_Slime.SendMessage("MoveChange", "none");
                 }
-                if (FireAndStop == "End" && GameObject.Find(Now_Selected_Slime.ToString()) != null)
+                if (FireAndStop == "End" && GameObject.Find(Now_Selected_Slime.name) != null)
                 {
                     Now_Selected_Slime.SendMessage("MoveChange", Aiming_Moving_Direction);
                 }
