@@ -324,11 +324,14 @@ public class StageTests
         Assert.False(Engine.Lookup("Screen_Puase_Menu").activeSelf);
         Assert.Equal("N", stage.Guide_Doing_YN);
 
-        // the button guide and a class's first guide hold the game until Escape
+        // the button guide and a class's first guide hold the game until Escape, hiding the system text till then
+        Game.Tap("Stage_Manager", "SystemText", new Hashtable { { "Text", "Boss" }, { "Color", "Red" }, { "LastView", "Y" } });
         Game.Tap("Stage_Manager", "ButtonGuidePause");
         Assert.True(GameObject.Find("Button_Guide_Window").activeSelf);
+        Assert.False(Engine.Lookup("System_Text").activeSelf);
         Assert.True(Time.timeScale < 0.1f);
         Key(KeyCode.Escape);
+        Assert.True(Engine.Lookup("System_Text").activeSelf);
         Game.Run(3);
         Assert.False(Engine.Lookup("Button_Guide_Window").activeSelf);
         Assert.Equal(1f, Time.timeScale);
@@ -338,6 +341,7 @@ public class StageTests
         Assert.Equal(lang.GetText("slime_info_51"), GameObject.Find("Text_Class_Guide").GetComponent<Text>().text);
         Assert.True(Time.timeScale < 0.1f);
         Key(KeyCode.Escape);
+        Assert.True(Engine.Lookup("System_Text").activeSelf);
         Game.Run(3);
         Assert.False(Engine.Lookup("Class_Guide").activeSelf);
         Assert.Equal(1f, Time.timeScale);

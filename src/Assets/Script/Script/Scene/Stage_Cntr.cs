@@ -9,6 +9,10 @@ using AppAdvisory.SharingSystem;
 
 public partial class Stage_Cntr : MonoBehaviour {
 
+  private string tempSystemTextBG_Bool_String = "N";
+  private string tempSystemText_Bool_String = "N";
+  private string tempBossLIfe_Bool_String = "N";
+
   public void NextStage()
   {
 
@@ -215,12 +219,11 @@ public partial class Stage_Cntr : MonoBehaviour {
       BG_Word_Canvas.SetActive(true);
       BG_Word_Canvas.transform.SetAsLastSibling();
 
-      string tempSystemTextBG_Bool_String = "N";
-      string tempSystemText_Bool_String = "N";
-      string tempBossLIfe_Bool_String = "N";
-
       if(Time.timeScale > 0.1f){
         Guide_Doing_YN = "Y";
+        tempSystemTextBG_Bool_String = "N";
+        tempSystemText_Bool_String = "N";
+        tempBossLIfe_Bool_String = "N";
 
         Button_Guide_Window.SetActive(true);
         Button_pause.SetActive(false);
@@ -292,9 +295,6 @@ public partial class Stage_Cntr : MonoBehaviour {
   }
 
   public void ClassGuidePause(string Type){
-    string tempSystemTextBG_Bool_String = "N";
-    string tempSystemText_Bool_String = "N";
-    string tempBossLIfe_Bool_String = "N";
 
     if(Time.timeScale > 0.1f ){
 
@@ -302,6 +302,9 @@ public partial class Stage_Cntr : MonoBehaviour {
       if(resume_ing_YN.Equals("N")){
 
         Guide_Doing_YN = "Y";
+        tempSystemTextBG_Bool_String = "N";
+        tempSystemText_Bool_String = "N";
+        tempBossLIfe_Bool_String = "N";
 
         ShowClassFirstWindow(Type);
         Button_pause.SetActive(false);
