@@ -228,10 +228,13 @@ public partial class Stage_Cntr : MonoBehaviour {
 				Turreter_Mini_Life_Slider.maxValue = TRTC.HP_Max;
 				Turreter_Mini_Life_Slider.value = TRTC.HP;
 				
-				Turreter_Bulletbar.maxValue = TRC.Bullet_Count_Max;
-				Turreter_Bulletbar.value = TRC.Bullet_Count;
-				Turreter_Mini_Bulletbar.maxValue = TRC.Bullet_Count_Max;
-				Turreter_Mini_Bulletbar.value = TRC.Bullet_Count;
+				if(TRC != null)
+				{
+					Turreter_Bulletbar.maxValue = TRC.Bullet_Count_Max;
+					Turreter_Bulletbar.value = TRC.Bullet_Count;
+					Turreter_Mini_Bulletbar.maxValue = TRC.Bullet_Count_Max;
+					Turreter_Mini_Bulletbar.value = TRC.Bullet_Count;
+				}
 				
 				
 			}
