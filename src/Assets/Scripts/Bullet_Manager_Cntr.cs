@@ -455,6 +455,16 @@ public class Bullet_Manager_Cntr : MonoBehaviour
 
                 break;
 
+            case "SlimeBullet_Bomb_1":
+            case "SlimeBullet_Bomb_2":
+            case "SlimeBullet_Bomb_3":
+            case "SlimeBullet_Bomb_4":
+            case "SlimeBullet_Bomb_5":
+            case "SlimeBullet_Bomb_6":
+            case "SlimeBullet_Bomb_7":
+            case "SlimeBullet_Bomb_8":
+            case "SlimeBullet_Bomb_9":
+            case "SlimeBullet_Bomb_10":
             case "SlimeBullet_Bomb":
                 bullet.GetComponent<SpriteRenderer>().enabled = true;
                 bullet.GetComponent<Rigidbody2D>().WakeUp();
