@@ -441,7 +441,7 @@ public class Axer_Cntr : Slime_Class
             }
             if (col.gameObject.tag.Equals("Enemy_Shield"))
             {
-                if (DamageDelay < DamageTime)
+                if (Number.Equals(1) || DamageDelay < DamageTime)
                 {
                     if (col.gameObject.activeInHierarchy)
                     {
