@@ -294,7 +294,7 @@ public class Snipergun_Cntr : MonoBehaviour
                     Text_Reload.text = ReloadTime.ToString();
                     Text_Reload.text = (Mathf.Round(float.Parse(Text_Reload.text) * 10) / 10).ToString();
 
-                    if (ReloadTime <= (Audio.clip.length - 0.7f) && ReloadComplete_YN.Equals("N"))
+                    if (ReloadTime <= (Reload_Clip.length - 0.7f) && ReloadComplete_YN.Equals("N"))
                     {
                         ReloadComplete_YN = "Y";
                         StartCoroutine("IE_ReloadComplete");
