@@ -1203,12 +1203,9 @@ public class Item_Manager_Cntr : MonoBehaviour
                 default:
                     break;
             }
-            if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("Selected_God_No").Equals(RandomGodNo))
+            if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("God_Item_" + RandomItemClassAlphabet + "_" + (RandomGodNo + 1).ToString()) < 1)
             {
-                if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("God_Item_" + RandomItemClassAlphabet + "_" + (RandomGodNo + 1).ToString()) < 1)
-                {
-                    CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("God_Item_" + RandomItemClassAlphabet + "_" + (RandomGodNo + 1).ToString(), 1);
-                }
+                CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("God_Item_" + RandomItemClassAlphabet + "_" + (RandomGodNo + 1).ToString(), 1);
             }
 
             if (((int)arrGodItem[0]).Equals(0))
