@@ -283,6 +283,7 @@ public class Ninja_Cntr : Slime_Class
 		Ninja_HP_Level = ObscuredPrefs.GetInt ("Ninja_HP_Level");
 		Ninja_MOVE_SPEED_Level = ObscuredPrefs.GetInt ("Ninja_MOVE_SPEED_Level");
 		Ninja_JUMP_HEIGHT_Level = ObscuredPrefs.GetInt ("Ninja_JUMP_HEIGHT_Level");
+		Ninja_POWER_Level = ObscuredPrefs.GetInt ("Ninja_POWER_Level");
 		Ninja_MANA_REGEN_SPEED_Level = ObscuredPrefs.GetInt ("Ninja_MANA_REGEN_SPEED_Level");
 		Ninja_MP_Level = ObscuredPrefs.GetInt ("Ninja_MP_Level");
 
