@@ -218,7 +218,7 @@ public class StageTests
         Assert.True(result.transform.Find("Win_Mark").gameObject.activeSelf);
         Assert.True(result.transform.Find("Result_MedalAndExp/Icon_God").gameObject.activeSelf);
         Game.Run(2);
-        Assert.Equal(27, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 9 steps of 3
+        Assert.Equal(25, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 8 steps of 3 and 1
         Assert.Equal(54, ObscuredPrefs.GetInt("Gunner_Exp"));        // 9 steps of 2 x 3, no ace without damage
         Assert.Equal(Common.ChangeToMoney(Data_Manager_Cntr.StageMedalAmount), result.transform.Find("Result_MedalAndExp/Text_Medal").GetComponent<Text>().text);
         Assert.True(Data_Manager_Cntr.StageMedalAmount >= 1000);

@@ -91,7 +91,7 @@ public partial class Stage_Cntr : MonoBehaviour
             //  승리
             if(ResultType.Equals("Win"))
             {
-                ObscuredPrefs.SetInt("God_" + Selected_God_No + "_Exp", ObscuredPrefs.GetInt("God_" + Selected_God_No + "_Exp") + Step);
+                ObscuredPrefs.SetInt("God_" + Selected_God_No + "_Exp", ObscuredPrefs.GetInt("God_" + Selected_God_No + "_Exp") + Mathf.Min(Step, StageExp - i));
             }
 
             //  신 경험치 Up
