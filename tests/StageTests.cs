@@ -219,7 +219,7 @@ public class StageTests
         Assert.True(result.transform.Find("Result_MedalAndExp/Icon_God").gameObject.activeSelf);
         Game.Run(2);
         Assert.Equal(25, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 8 steps of 3 and 1
-        Assert.Equal(54, ObscuredPrefs.GetInt("Gunner_Exp"));        // 9 steps of 2 x 3, no ace without damage
+        Assert.Equal(50, ObscuredPrefs.GetInt("Gunner_Exp"));        // 2 x 25 in steps of 3, no ace without damage
         Assert.Equal(Common.ChangeToMoney(Data_Manager_Cntr.StageMedalAmount), result.transform.Find("Result_MedalAndExp/Text_Medal").GetComponent<Text>().text);
         Assert.True(Data_Manager_Cntr.StageMedalAmount >= 1000);
         Assert.True(result.transform.Find("Next").gameObject.activeSelf);

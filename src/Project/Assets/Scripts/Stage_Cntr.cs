@@ -72,6 +72,7 @@ public partial class Stage_Cntr : MonoBehaviour {
         }
 
         for (int a = 0; a < (ResultType.Equals("Win") ? StageExp : 1); a+=Step) {
+            Step = Mathf.Min(Step, StageExp - a);
             if (ObscuredPrefs.GetString("PlayType").Equals("Control") || ObscuredPrefs.GetString("PlayType").Equals("Relay")) {
                 for (int b = 0; b < Selected_Slimes.Count; b++) {
                     GameObject Buff_Slime = Result_Slime.transform.Find("Buff_Slime_" + (b + 1)).gameObject;
