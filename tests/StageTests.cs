@@ -218,8 +218,8 @@ public class StageTests
         Assert.True(result.transform.Find("Win_Mark").gameObject.activeSelf);
         Assert.True(result.transform.Find("Result_MedalAndExp/Icon_God").gameObject.activeSelf);
         Game.Run(2);
-        Assert.Equal(27, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 9 steps of 3
-        Assert.Equal(54, ObscuredPrefs.GetInt("Gunner_Exp"));        // 9 steps of 2 x 3, no ace without damage
+        Assert.Equal(25, ObscuredPrefs.GetInt("God_0_Exp"));         // stage 25: 8 steps of 3 and 1
+        Assert.Equal(50, ObscuredPrefs.GetInt("Gunner_Exp"));        // 2 x 25 in steps of 3, no ace without damage
         Assert.Equal(Common.ChangeToMoney(Data_Manager_Cntr.StageMedalAmount), result.transform.Find("Result_MedalAndExp/Text_Medal").GetComponent<Text>().text);
         Assert.True(Data_Manager_Cntr.StageMedalAmount >= 1000);
         Assert.True(result.transform.Find("Next").gameObject.activeSelf);
@@ -324,11 +324,14 @@ public class StageTests
         Assert.False(Engine.Lookup("Screen_Puase_Menu").activeSelf);
         Assert.Equal("N", stage.Guide_Doing_YN);
 
-        // the button guide and a class's first guide hold the game until Escape
+        // the button guide and a class's first guide hold the game until Escape, hiding the system text till then
+        Game.Tap("Stage_Manager", "SystemText", new Hashtable { { "Text", "Boss" }, { "Color", "Red" }, { "LastView", "Y" } });
         Game.Tap("Stage_Manager", "ButtonGuidePause");
         Assert.True(GameObject.Find("Button_Guide_Window").activeSelf);
+        Assert.False(Engine.Lookup("System_Text").activeSelf);
         Assert.True(Time.timeScale < 0.1f);
         Key(KeyCode.Escape);
+        Assert.True(Engine.Lookup("System_Text").activeSelf);
         Game.Run(3);
         Assert.False(Engine.Lookup("Button_Guide_Window").activeSelf);
         Assert.Equal(1f, Time.timeScale);
@@ -338,6 +341,7 @@ public class StageTests
         Assert.Equal(lang.GetText("slime_info_51"), GameObject.Find("Text_Class_Guide").GetComponent<Text>().text);
         Assert.True(Time.timeScale < 0.1f);
         Key(KeyCode.Escape);
+        Assert.True(Engine.Lookup("System_Text").activeSelf);
         Game.Run(3);
         Assert.False(Engine.Lookup("Class_Guide").activeSelf);
         Assert.Equal(1f, Time.timeScale);
