@@ -1,6 +1,6 @@
 // Stand-in for the game's own server (not rebuilt): the reply the client reads with
 // JsonUtility.FromJson<MyServer.UserData>. Field names and order are those of MyServer.UserData,
-// UserVO, RankVO and CouponVO (src/Assets/___1_Scripts/2_MyServer/); every field is always written,
+// UserVO, RankVO and CouponVO (src/Assets/MyServer/); every field is always written,
 // strings as "" rather than null, so that the client never meets a missing object.
 using System.Collections.Generic;
 
