@@ -11,7 +11,7 @@ public class Data_Manager_Cntr : MonoBehaviour {
 
 	public static int AD_Diamond_Percent = 35;
 
-	public static string ServerURL = "http://203.0.113.10:7123/api/";
+	public static string ServerURL = "https://203.0.113.10:7123/api/";
 
 	public static string AppSeq = "3";
 
